@@ -1,0 +1,278 @@
+namespace jalteNo.AuthoringTool.Forms
+{
+    using global::Common;
+    using jalteNo.AuthoringTool.Resources;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.IO;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Bindable description of one media file to insert: its kind, file name, size and player
+    /// settings, with change notification for a dialog to bind to.
+    /// </summary>
+    public class MediaFile : INotifyPropertyChanged
+    {
+        private const int SHGFI_ICON = 0x100;
+        private const int SHGFI_SMALLICON = 1;
+        private const int SHGFI_LARGEICON = 0;
+        private PropertyChangedEventHandler propertyChanged;
+        private EMediaType type;
+        private string filter;
+        private string extensions;
+        private Image smallImage;
+        private Image largeImage;
+        private int? width;
+        private int? height;
+        private string fileName;
+        private string serverUri;
+        private int playerHeight;
+
+        [DllImport("Shell32.dll", CharSet=CharSet.None, ExactSpelling=false)]
+        public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, int cbFileInfo, uint uFlags);
+
+        /// <summary>
+        /// Returns a format template chosen by extension, case-insensitive. An unlisted extension
+        /// yields an empty string, not an error. Callers fill the placeholders themselves.
+        /// </summary>
+        public string GetHtmlCode()
+        {
+            string text1;
+            if (string.IsNullOrEmpty(this.fileName))
+            {
+                // Empty as well as null file names are rejected here.
+                throw new ArgumentNullException("FileName");
+            }
+            text1 = string.Empty;
+            string text2 = Path.GetExtension(this.fileName);
+            string text3 = text2.ToLower();
+            switch (text3)
+            {
+                case ".asx":
+                    text1 = StaticResources.AsxHtmlCode;
+                    break;
+
+                case ".flv":
+                    text1 = StaticResources.FlashPlayerHtmlCode;
+                    break;
+
+                case ".swf":
+                    text1 = StaticResources.FlashHtmlCode;
+                    break;
+
+                case ".mp4":
+                case ".mov":
+                case ".m4a":
+                    text1 = StaticResources.MovieHtmlCode;
+                    break;
+
+                case ".wav":
+                    text1 = StaticResources.AudioHtmlCode;
+                    break;
+
+                case ".mp3":
+                    text1 = StaticResources.MP3HtmlCode;
+                    break;
+
+                case ".jpg":
+                case ".gif":
+                case ".png":
+                case ".bmp":
+                    text1 = StaticResources.ImageHtmlCode;
+                    break;
+            }
+            return text1;
+        }
+
+        public string FileName
+        {
+            get
+            {
+                return this.fileName;
+            }
+            set
+            {
+                if (value != this.fileName)
+                {
+                    this.fileName = value;
+                    this.OnPropertyChanged("FileName");
+                }
+            }
+        }
+
+        public string ServerURI
+        {
+            get
+            {
+                return this.serverUri;
+            }
+            set
+            {
+                if (value != this.serverUri)
+                {
+                    this.serverUri = value;
+                    this.OnPropertyChanged("ServerURI");
+                }
+            }
+        }
+
+        public EMediaType Type
+        {
+            get
+            {
+                return this.type;
+            }
+            set
+            {
+                this.type = value;
+                this.OnPropertyChanged("Type");
+            }
+        }
+
+        public string Filter
+        {
+            get
+            {
+                return this.filter;
+            }
+            set
+            {
+                if (value != this.filter)
+                {
+                    this.filter = value;
+                    this.OnPropertyChanged("Filter");
+                }
+            }
+        }
+
+        public string Extensions
+        {
+            get
+            {
+                return this.extensions;
+            }
+            private set
+            {
+                this.extensions = value;
+            }
+        }
+
+        public Image SmallImage
+        {
+            get
+            {
+                return this.smallImage;
+            }
+            set
+            {
+                this.smallImage = value;
+                this.OnPropertyChanged("SmallImage");
+            }
+        }
+
+        public int? Width
+        {
+            get
+            {
+                return this.width;
+            }
+            set
+            {
+                int? nullable = value;
+                int? nullable2 = this.width;
+                // Compares both value and presence so a change between null and 0 still raises the
+                // event.
+                if ((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue))
+                {
+                    this.width = value;
+                    this.OnPropertyChanged("Width");
+                }
+            }
+        }
+
+        public int? Height
+        {
+            get
+            {
+                return this.height;
+            }
+            set
+            {
+                int? nullable = value;
+                int? nullable2 = this.height;
+                if ((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue))
+                {
+                    this.height = value;
+                    this.OnPropertyChanged("Height");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The getter ignores the stored field: it is always Height plus 24, or 24 when Height is
+        /// unset, e.g. Height 240 gives 264. The setter only stores and notifies.
+        /// </summary>
+        public int PlayerHeight
+        {
+            get
+            {
+                if (this.height.HasValue)
+                {
+                    return (this.height.Value + 0x18);
+                }
+                return 0x18;
+            }
+            set
+            {
+                int num1 = value;
+                if (num1 != this.playerHeight)
+                {
+                    this.playerHeight = num1;
+                    this.OnPropertyChanged("PlayerHeight");
+                }
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            // Synchronized locks on the instance so concurrent add and remove do not lose
+            // handlers.
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.propertyChanged = (PropertyChangedEventHandler) Delegate.Combine(this.propertyChanged, value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.propertyChanged = (PropertyChangedEventHandler) Delegate.Remove(this.propertyChanged, value);
+            }
+        }
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            if (this.propertyChanged != null)
+            {
+                this.propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        /// <summary>
+        /// Ansi layout with fixed 256 and 80 character buffers matching the shell's file info
+        /// record; changing sizes or CharSet breaks marshalling.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Ansi)]
+        public struct SHFILEINFO
+        {
+            public IntPtr hIcon;
+            public int iIcon;
+            public uint dwAttributes;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst=0x100)]
+            public string szDisplayName;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst=80)]
+            public string szTypeName;
+        }
+    }
+}
