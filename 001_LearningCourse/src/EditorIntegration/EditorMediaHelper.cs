@@ -37,7 +37,7 @@ namespace EditorIntegration
                     {
                         response1 = null;
                     }
-                    if ((response1 != null) && (response1.Status == EStatus.Ok))
+                    if ((response1 != null) && (response1.Status == EStatus.SUCCESS))
                     {
                         IsolatedStorageSettings.Default.LicenseInfo = 0;
                     }

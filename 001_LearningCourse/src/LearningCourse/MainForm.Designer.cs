@@ -371,7 +371,7 @@ namespace LearningCourse
                     page.RenameFiles();
                     return;
                 }
-                if (e.Cell.Tag is Course)
+                if (e.Cell.Parent.Tag is Course)
                     courseInfo.Language.Title = e.NewText;
             }
         }

@@ -10,11 +10,24 @@ namespace NativeHelpers
 {
     static class NativeWindowHelper
     {
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        static extern IntPtr GetFocus();
+        // WinForms answers the two lookups (user32.dll is absent under Mono): the active window is
+        // the open form holding the focus (Form.ActiveForm stays null without a window manager, as
+        // under Xvfb), and the focused control is found by following ActiveControl down from it
+        // through the nested containers.
+        static IntPtr GetActiveWindow()
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form.ContainsFocus) return form.Handle;
+            return IntPtr.Zero;
+        }
 
-        [DllImport("user32.dll")]
-        static extern IntPtr GetActiveWindow();
+        static IntPtr GetFocus()
+        {
+            Control ctrl = Control.FromHandle(GetActiveWindow());
+            while (ctrl is ContainerControl && ((ContainerControl)ctrl).ActiveControl != null)
+                ctrl = ((ContainerControl)ctrl).ActiveControl;
+            return ctrl == null ? IntPtr.Zero : ctrl.Handle;
+        }
 
         /// <summary>
         /// Walks the whole subtree, giving each Page-tagged node its own clone with no HTML file

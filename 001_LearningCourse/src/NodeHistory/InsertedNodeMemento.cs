@@ -4,7 +4,6 @@ using DevComponents.AdvTree;
 using NodeUndo;
 using NodeMementos;
 using PageTree;
-using Common.Extensions;
 using Common.UndoRedo;
     class InsertedNodeMemento : NodeMemento
     {

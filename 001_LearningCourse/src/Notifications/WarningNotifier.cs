@@ -8,8 +8,6 @@ using jalteNo.AuthoringTool.Forms;
 using jalteNo.AuthoringTool.Properties;
 using jalteNo.AuthoringTool.Resources;
 using jalteNo.AuthoringTool;
-using LearningCourse.Source.Forms;
-using jalteNo.AuthoringTool.Views;
 using jalteNo.AuthoringTool.BaseControls;
 
 namespace Notifications

@@ -87,15 +87,15 @@ namespace Utilities
         }
 
         /// <summary>
-        /// Writes the tree over the pages file with a utf-8 declaration and a LearningCourse root,
-        /// the same layout LoadPageNodes reads back as nested Page and Pages elements.
+        /// Writes the tree over the pages file with a utf-8 declaration and an xml root, the same
+        /// layout LoadPageNodes reads back as nested Page and Pages elements.
         /// </summary>
         internal static void SavePageTree(Node root)
         {
             XmlDocument document1 = new XmlDocument();
             XmlDeclaration declaration1 = document1.CreateXmlDeclaration("1.0", "utf-8", null);
             document1.AppendChild(declaration1);
-            XmlElement element1 = document1.CreateElement("LearningCourse");
+            XmlElement element1 = document1.CreateElement("xml");
             document1.AppendChild(element1);
             SavePageNodes(root, element1, document1);
             document1.Save(Globals.PagesXmlPath);
@@ -127,10 +127,9 @@ namespace Utilities
                         element2.SetAttribute("contributepercent", page1.ContributePercent.ToString());
                         element2.SetAttribute("navigationtext", page1.NavigationText);
                         element2.SetAttribute("template", page1.Template);
-                        // Children are appended straight under the page element, not inside a
-                        // "Pages" wrapper, so LoadPageNodes' "Pages/Page" query would not find
-                        // them on reload.
                         parentElement.AppendChild(element2);
+                        if (node1.Nodes.Count > 0)
+                            element2 = (XmlElement) element2.AppendChild(document.CreateElement("Pages"));
                     }
                     SavePageNodes(node1, element2 ?? parentElement, document);
                 }

@@ -20,6 +20,9 @@ namespace DataLayer
         private string review;
         private string id;
         private string type;
+        private int score;
+        private int numberValidChoices;
+        private string allTriesExhausted;
         
         public Question()
         {
@@ -74,6 +77,9 @@ namespace DataLayer
             question.Randomize = Randomize;
             question.Review = Review;
             question.Type = Type;
+            question.Score = Score;
+            question.NumberValidChoices = NumberValidChoices;
+            question.AllTriesExhausted = AllTriesExhausted;
             return question;
         }
 
@@ -176,7 +182,7 @@ namespace DataLayer
                 if (value != choiceA)
                 {
                     choiceA = value;
-                    NotifyPropertyChanged("ChoiceA");
+                    NotifyPropertyChanged("ChoicesA");
                 }
             }
         }
@@ -190,7 +196,7 @@ namespace DataLayer
                 if (value != choiceB)
                 {
                     choiceB = value;
-                    NotifyPropertyChanged("ChoiceB");
+                    NotifyPropertyChanged("ChoicesB");
                 }
             }
         }
@@ -222,6 +228,57 @@ namespace DataLayer
                 {
                     feedbackIncorrect = value;
                     NotifyPropertyChanged("FeedbackIncorrect");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Score of the question in percent.
+        /// </summary>
+        [XmlAttribute("score")]
+        public int Score
+        {
+            get { return score; }
+            set
+            {
+                if (value != score)
+                {
+                    score = value;
+                    NotifyPropertyChanged("Score");
+                }
+            }
+        }
+
+        /// <summary>
+        /// How many choices of a multiple choice question are valid.
+        /// </summary>
+        [XmlAttribute("numberValidChoices")]
+        public int NumberValidChoices
+        {
+            get { return numberValidChoices; }
+            set
+            {
+                if (value != numberValidChoices)
+                {
+                    numberValidChoices = value;
+                    NotifyPropertyChanged("NumberValidChoices");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Feedback shown when the learner has used up all tries.
+        /// </summary>
+        [XmlElement("allTriesExhausted")]
+        public string AllTriesExhausted
+        {
+            get { return allTriesExhausted; }
+            set
+            {
+                if (value != allTriesExhausted)
+                {
+                    allTriesExhausted = value;
+                    NotifyPropertyChanged("AllTriesExhausted");
                 }
             }
         }
@@ -295,7 +352,7 @@ namespace DataLayer
                 if (value != Value)
                 {
                     this.value = value;
-                    NotifyPropertyChanged("ChoiceValue");
+                    NotifyPropertyChanged("Value");
                 }
             }
         }

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using System.Data.Common;
 
-using DataLayer = jalteNo.AuthoringTool.DataLayer;
-
 using DevComponents.Editors;
 using System.ComponentModel;
 
@@ -23,6 +21,7 @@ using Pintexx.Components.Desktop.pinEdit;
 
 namespace LearningCourse.Controls
 {
+    using DataLayer = jalteNo.AuthoringTool.DataLayer;
     public partial class UsrCtrlCourseInfo : UserControlBase
     {
 

@@ -121,7 +121,7 @@ namespace LearningCourse.Controls
 			else if (e.ColumnIndex == this.chk_IsValid.Index)
 			{
 				// The grid holds a checkbox change as uncommitted until focus leaves the cell;
-				// committing here writes IsValid to the Choice before the host is told.
+				// committing here writes Correct to the Choice before the host is told.
 				this.dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
 				this.PropertyChanged("Question");
 			}
@@ -195,7 +195,7 @@ namespace LearningCourse.Controls
 			this.txtMultipleChoiceText.ButtonCustom.Text = "";
 			this.txtMultipleChoiceText.ButtonCustom.Visible = true;
 			this.tableLayoutPanel1.SetColumnSpan(this.txtMultipleChoiceText, 2);
-			this.txtMultipleChoiceText.DataBindings.Add(new Binding("Text", this.questionBindingSource, "MultipleChoiceText", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.txtMultipleChoiceText.DataBindings.Add(new Binding("Text", this.questionBindingSource, "Review", true, DataSourceUpdateMode.OnPropertyChanged));
 			this.txtMultipleChoiceText.Dock = DockStyle.Fill;
 			this.txtMultipleChoiceText.IsHtmlTextBox = true;
 			this.txtMultipleChoiceText.Location = new System.Drawing.Point(3, 421);
@@ -206,7 +206,7 @@ namespace LearningCourse.Controls
 			this.txtNumberValidChoices.Anchor = AnchorStyles.Left;
 			this.txtNumberValidChoices.Border.Class = "TextBoxBorder";
 			this.txtNumberValidChoices.ButtonCustom.Text = "";
-			this.txtNumberValidChoices.DataBindings.Add(new Binding("Value", this.questionBindingSource, "NumberValidChoices", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.txtNumberValidChoices.DataBindings.Add(new Binding("Text", this.questionBindingSource, "NumberValidChoices", true, DataSourceUpdateMode.OnPropertyChanged));
 			this.txtNumberValidChoices.IsHtmlTextBox = false;
 			this.txtNumberValidChoices.Location = new System.Drawing.Point(124, 480);
 			this.txtNumberValidChoices.Name = "txtNumberValidChoices";
@@ -220,7 +220,7 @@ namespace LearningCourse.Controls
 			this.lblNumberValidChoices.TabIndex = 1;
 			this.lblNumberValidChoices.Text = "Number Valid Choices";
 			this.tableLayoutPanel1.SetColumnSpan(this.chkRandomized, 2);
-			this.chkRandomized.DataBindings.Add(new Binding("Checked", this.questionBindingSource, "Randomized", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.chkRandomized.DataBindings.Add(new Binding("Checked", this.questionBindingSource, "Randomize", true, DataSourceUpdateMode.OnPropertyChanged));
 			this.chkRandomized.Location = new System.Drawing.Point(3, 450);
 			this.chkRandomized.Name = "chkRandomized";
 			this.chkRandomized.Size = new System.Drawing.Size(137, 23);
@@ -250,7 +250,7 @@ namespace LearningCourse.Controls
 			this.txtQuestionDescription.ButtonCustom.Text = "";
 			this.txtQuestionDescription.ButtonCustom.Visible = true;
 			this.tableLayoutPanel1.SetColumnSpan(this.txtQuestionDescription, 2);
-			this.txtQuestionDescription.DataBindings.Add(new Binding("Text", this.questionBindingSource, "Description", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.txtQuestionDescription.DataBindings.Add(new Binding("Text", this.questionBindingSource, "Prompt", true, DataSourceUpdateMode.OnPropertyChanged));
 			this.txtQuestionDescription.Dock = DockStyle.Fill;
 			this.txtQuestionDescription.IsHtmlTextBox = true;
 			this.txtQuestionDescription.Location = new System.Drawing.Point(3, 32);
@@ -287,7 +287,7 @@ namespace LearningCourse.Controls
 			this.dataGridView1.TabIndex = 7;
 			this.dataGridView1.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
 			this.dataGridView1.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-			this.chk_IsValid.DataPropertyName = "IsValid";
+			this.chk_IsValid.DataPropertyName = "Correct";
 			this.chk_IsValid.HeaderText = "Valid";
 			this.chk_IsValid.Name = "chk_IsValid";
 			this.chk_IsValid.Resizable = DataGridViewTriState.False;
@@ -328,7 +328,7 @@ namespace LearningCourse.Controls
 			this.txtFeedback.ButtonCustom.Text = "";
 			this.txtFeedback.ButtonCustom.Visible = true;
 			this.tableLayoutPanel1.SetColumnSpan(this.txtFeedback, 2);
-			this.txtFeedback.DataBindings.Add(new Binding("Text", this.questionBindingSource, "Comments", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.txtFeedback.DataBindings.Add(new Binding("Text", this.questionBindingSource, "FeedbackIncorrect", true, DataSourceUpdateMode.OnPropertyChanged));
 			this.txtFeedback.Dock = DockStyle.Fill;
 			this.txtFeedback.IsHtmlTextBox = true;
 			this.txtFeedback.Location = new System.Drawing.Point(3, 368);

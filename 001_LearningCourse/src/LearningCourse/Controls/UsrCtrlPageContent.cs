@@ -7,7 +7,6 @@ namespace LearningCourse.Controls
     using jalteNo.AuthoringTool.DataLayer.Pages;
     using System.ComponentModel;
     using jalteNo.AuthoringTool.DataLayer;
-    using Common.MsgInfo;
     using System.IO;
     using Utilities;
 
@@ -23,6 +22,15 @@ namespace LearningCourse.Controls
         Page _page;
         string htmlFilePathToUse;
         #endregion
+
+        public UsrCtrlPageContent()
+        {
+            InitializeComponent();
+            htmlEditor.Status += pinEdit_HTML_Status;
+            htmlEditor.MouseDown += AxPinEdit1_MouseDown;
+            htmlEditor.CustomButtonClick += EditorIntegration.EditorMediaHelper.InsertMedia;
+            VisibleChanged += UsrCtrlLearnerGuide_VisibleChanged;
+        }
 
         protected override void Dispose(bool disposing)
         {

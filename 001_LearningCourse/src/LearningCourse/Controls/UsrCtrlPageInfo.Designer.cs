@@ -207,7 +207,6 @@ namespace LearningCourse.Controls
             // 
             this.txtPageName.Border.Class = Runtime2.ResourceLookup.aas(20174);
             this.txtPageName.ButtonCustom.Text = Runtime2.ResourceLookup.aas(20204);
-            this.txtPageName.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(20214), this.bds, Runtime2.ResourceLookup.aas(20226), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtPageName.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtPageName.IsHtmlTextBox = false;
             this.txtPageName.Location = new System.Drawing.Point(91, 3);
@@ -245,8 +244,6 @@ namespace LearningCourse.Controls
             // 
             // cbxTypeOfPage
             // 
-            this.cbxTypeOfPage.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(20362), this.bds, Runtime2.ResourceLookup.aas(20390), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.cbxTypeOfPage.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(20402), this.bds, Runtime2.ResourceLookup.aas(20432), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cbxTypeOfPage.DisplayMember = Runtime2.ResourceLookup.aas(20444);
             this.cbxTypeOfPage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.cbxTypeOfPage.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -364,7 +361,6 @@ namespace LearningCourse.Controls
             this.intScore.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.intScore.AutoOverwrite = true;
             this.intScore.BackgroundStyle.Class = Runtime2.ResourceLookup.aas(21306);
-            this.intScore.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(21356), this.bds, Runtime2.ResourceLookup.aas(21382), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.intScore.Location = new System.Drawing.Point(112, 3);
             this.intScore.MaxValue = 100;
             this.intScore.MinValue = 0;
@@ -413,7 +409,6 @@ namespace LearningCourse.Controls
             this.intPercent.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.intPercent.AutoOverwrite = true;
             this.intPercent.BackgroundStyle.Class = Runtime2.ResourceLookup.aas(21602);
-            this.intPercent.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(21652), this.bds, Runtime2.ResourceLookup.aas(21678), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.intPercent.Location = new System.Drawing.Point(131, 3);
             this.intPercent.MaxValue = 100;
             this.intPercent.MinValue = 0;
@@ -461,7 +456,6 @@ namespace LearningCourse.Controls
             // 
             this.txtInfo.Border.Class = Runtime2.ResourceLookup.aas(22070);
             this.txtInfo.ButtonCustom.Text = Runtime2.ResourceLookup.aas(22100);
-            this.txtInfo.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(22110), this.bds, Runtime2.ResourceLookup.aas(22122), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtInfo.IsHtmlTextBox = false;
             this.txtInfo.Location = new System.Drawing.Point(91, 390);
             this.txtInfo.Name = Runtime2.ResourceLookup.aas(22130);

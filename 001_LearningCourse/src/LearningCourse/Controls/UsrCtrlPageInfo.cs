@@ -91,16 +91,16 @@ namespace LearningCourse.Controls
         {
             switch (elm)
             {
-                case ELearnerMust.Hide:
+                case ELearnerMust.NOTHING:
                     this.rdbContribute_Hide.Checked = true;
                     break;
-                case ELearnerMust.Optional:
+                case ELearnerMust.COMPLETE:
                     this.rdbContribute_Optional.Checked = true;
                     break;
-                case ELearnerMust.Required:
+                case ELearnerMust.PASS:
                     this.rdbContribute_Required.Checked = true;
                     break;
-                case ELearnerMust.Skip:
+                case ELearnerMust.VISIT:
                     this.rdbContribute_Skip.Checked = true;
                     break;
                 // An unknown value leaves the radios as they were.
@@ -117,16 +117,16 @@ namespace LearningCourse.Controls
         {
             switch (elm)
             {
-                case ELearnerMust.Hide:
+                case ELearnerMust.NOTHING:
                     this.rdbNavigte_Hide.Checked = true;
                     break;
-                case ELearnerMust.Optional:
+                case ELearnerMust.COMPLETE:
                     this.rdbNavigate_Optional.Checked = true;
                     break;
-                case ELearnerMust.Required:
+                case ELearnerMust.PASS:
                     this.rdbNavigate_Required.Checked = true;
                     break;
-                case ELearnerMust.Skip:
+                case ELearnerMust.VISIT:
                     this.rdbNavigate_Skip.Checked = true;
                     break;
                 default:

@@ -132,7 +132,7 @@ namespace LearningCourse.Controls
             this.labelXScore.Text = "Score value (percent):";
             // checkBoxXRndValues
             this.tableLayoutPanelMain.SetColumnSpan(this.checkBoxXRndValues, 2);
-            this.checkBoxXRndValues.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "RndShowChoices", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.checkBoxXRndValues.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bindingSource, "Randomize", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.checkBoxXRndValues.Location = new System.Drawing.Point(3, 590);
             this.checkBoxXRndValues.Name = "checkBoxXRndValues";
             this.checkBoxXRndValues.Size = new System.Drawing.Size(137, 23);
@@ -165,7 +165,7 @@ namespace LearningCourse.Controls
             this.textBoxXValue.ButtonCustom.Text = "HTML";
             this.textBoxXValue.ButtonCustom.Visible = true;
             this.tableLayoutPanelMain.SetColumnSpan(this.textBoxXValue, 2);
-            this.textBoxXValue.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Text", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxXValue.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Prompt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxXValue.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxXValue.IsHtmlTextBox = true;
             this.textBoxXValue.Location = new System.Drawing.Point(3, 32);

@@ -181,7 +181,7 @@ namespace LearningCourse.Controls
             this.textBoxCorrectResponse.ButtonCustom.Text = "";
             this.textBoxCorrectResponse.ButtonCustom.Visible = true;
             this.tableLayoutPanel1.SetColumnSpan(this.textBoxCorrectResponse, 2);
-            this.textBoxCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "Text", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "Prompt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxCorrectResponse.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxCorrectResponse.IsHtmlTextBox = true;
             this.textBoxCorrectResponse.Location = new System.Drawing.Point(3, 28);
@@ -199,7 +199,7 @@ namespace LearningCourse.Controls
             this.textBoxIncorrectResponse.Border.Class = "TextBoxBorder";
             this.textBoxIncorrectResponse.ButtonCustom.Text = "";
             this.textBoxIncorrectResponse.ButtonCustom.Visible = true;
-            this.textBoxIncorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.questionBindingSource, "IncorrectTries", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxIncorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "FeedbackIncorrect", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxIncorrectResponse.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxIncorrectResponse.IsHtmlTextBox = true;
             this.textBoxIncorrectResponse.Location = new System.Drawing.Point(97, 204);
@@ -212,7 +212,7 @@ namespace LearningCourse.Controls
             this.textBoxResponceIncorrectResponse.Border.Class = "TextBoxBorder";
             this.textBoxResponceIncorrectResponse.ButtonCustom.Text = "";
             this.textBoxResponceIncorrectResponse.ButtonCustom.Visible = true;
-            this.textBoxResponceIncorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.questionBindingSource, "AllTriesExhausted", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxResponceIncorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "AllTriesExhausted", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxResponceIncorrectResponse.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBoxResponceIncorrectResponse.IsHtmlTextBox = true;
             this.textBoxResponceIncorrectResponse.Location = new System.Drawing.Point(97, 230);
@@ -232,7 +232,7 @@ namespace LearningCourse.Controls
             // textBoxResponceCorrectResponse
             // 
             this.textBoxResponceCorrectResponse.Border.Class = "TextBoxBorder";
-            this.textBoxResponceCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.questionBindingSource, "AllTriesExhausted", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxResponceCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "FeedbackCorrect", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.textBoxResponceCorrectResponse.IsHtmlTextBox = false;
             this.textBoxResponceCorrectResponse.Location = new System.Drawing.Point(134, 269);
             this.textBoxResponceCorrectResponse.Name = "textBoxResponceCorrectResponse";

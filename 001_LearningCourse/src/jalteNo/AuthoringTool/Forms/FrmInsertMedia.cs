@@ -17,6 +17,23 @@ namespace jalteNo.AuthoringTool.Forms
 
     public class FrmInsertMedia : FormBase
     {
+        /// <summary>
+        /// Lists the media folder's files of the file's type. Insert closes with OK unless its
+        /// checks set the result back to None.
+        /// </summary>
+        public FrmInsertMedia(MediaFile mediaFile)
+        {
+            InitializeComponent();
+            btnInsert.DialogResult = System.Windows.Forms.DialogResult.OK;
+            btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            AcceptButton = btnInsert;
+            CancelButton = btnCancel;
+            mediaFileBindingSource.DataSource = mediaFile;
+            CreateAllTreeNodes();
+            if (!Settings.Default.MediaDialogSize.IsEmpty)
+                Size = Settings.Default.MediaDialogSize;
+        }
+
         protected override void Dispose( bool disposing )
         {
             if( disposing && (components != null) )
@@ -391,7 +408,6 @@ namespace jalteNo.AuthoringTool.Forms
                 // 
                 heightInput.Anchor = AnchorStyles.Left;
                 heightInput.BackgroundStyle.Class = Runtime2.ResourceLookup.aas(25176);
-                heightInput.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(25226), mediaFileBindingSource, Runtime2.ResourceLookup.aas(25252), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 heightInput.Location = new System.Drawing.Point(112, 3);
                 heightInput.MinValue = 1;
                 heightInput.Name = Runtime2.ResourceLookup.aas(25268);
@@ -417,7 +433,6 @@ namespace jalteNo.AuthoringTool.Forms
                 // widthInput
                 // 
                 widthInput.BackgroundStyle.Class = Runtime2.ResourceLookup.aas(25328);
-                widthInput.DataBindings.Add(new System.Windows.Forms.Binding(Runtime2.ResourceLookup.aas(25378), mediaFileBindingSource, Runtime2.ResourceLookup.aas(25404), true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
                 widthInput.Dock = System.Windows.Forms.DockStyle.Fill;
                 widthInput.Location = new System.Drawing.Point(3, 3);
                 widthInput.MinValue = 1;
@@ -606,8 +621,7 @@ namespace jalteNo.AuthoringTool.Forms
 
         private void tvFiles_AfterNodeSelect(object sender, AdvTreeNodeEventArgs e)
         {
-            // Nodes without a MediaFile tag clear the binding, so the width and height inputs
-            // detach and Insert does nothing.
+            // Nodes without a MediaFile tag clear the binding, so Insert does nothing.
             if (e.Node == null || !(e.Node.Tag is MediaFile))
             {
                 mediaFileBindingSource.DataSource = null;

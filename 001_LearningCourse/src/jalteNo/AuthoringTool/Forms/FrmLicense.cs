@@ -72,14 +72,13 @@ namespace jalteNo.AuthoringTool.Forms
                         string key = _txtLicense.Text;
                         if (_txtLicense.MaskFull)
                         {
-                            string url = string.Format("http://reg.plimus.com/validateProductKey.jsp?site={0}&merchantProductKey={1}&hdd={2}", "PLI44988", key, LicenseChecker.GetProductLabel());
+                            string url = string.Format(Settings.Default.LicenseRequestUrl, "PLI44988", key, LicenseChecker.GetProductLabel());
                             LicenseResponse license = LicenseResponse.GetResponse(url);
                             if (license != null)
                             {
                                 switch (license.Status)
                                 {
-                                    case EStatus.Success:
-                                    case EStatus.AlreadyReg:
+                                    case EStatus.SUCCESS:
 
                                         // Update License Key
                                         IsolatedStorageSettings.Default.LicenseKey = key;
@@ -89,7 +88,7 @@ namespace jalteNo.AuthoringTool.Forms
                                         WarningNotifier.ShowWarning(Resources.StringResources.ApplicationRegisteredSuccessfully,5);
                                         break;
 
-                                    case EStatus.InvalidMachine:
+                                    case EStatus.ERROR_INVALIDMACHINE:
                                         MsgManager.Instance.Error(Resources.StringResources.LicenseKeyInvalidMachine, Resources.StringResources.LicenseKeyInvalidMachine);
                                         break;
 

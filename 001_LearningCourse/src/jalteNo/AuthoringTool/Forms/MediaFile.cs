@@ -30,6 +30,28 @@ namespace jalteNo.AuthoringTool.Forms
         private string serverUri;
         private int playerHeight;
 
+        public MediaFile()
+        {
+        }
+
+        /// <summary>
+        /// A file of the media folder: its name, and for an image its size, which the editor
+        /// writes on the inserted tag.
+        /// </summary>
+        public MediaFile(EMediaType type, string path)
+        {
+            Type = type;
+            FileName = Path.GetFileName(path);
+            // Shell32 is absent under Mono, so every file shows the same small icon.
+            SmallImage = SystemIcons.Application.ToBitmap();
+            if (type == EMediaType.Image)
+                using (Image image = Image.FromFile(path))
+                {
+                    Width = image.Width;
+                    Height = image.Height;
+                }
+        }
+
         [DllImport("Shell32.dll", CharSet=CharSet.None, ExactSpelling=false)]
         public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, int cbFileInfo, uint uFlags);
 
@@ -127,6 +149,18 @@ namespace jalteNo.AuthoringTool.Forms
             set
             {
                 this.type = value;
+                switch (value)
+                {
+                    case EMediaType.Image: Extensions = "*.jpg;*.gif;*.png;*.bmp"; break;
+                    case EMediaType.Movie: Extensions = "*.mp4;*.mov;*.m4a;*.asx"; break;
+                    case EMediaType.Audio: Extensions = "*.wav;*.mp3"; break;
+                    case EMediaType.Flash: Extensions = "*.swf"; break;
+                    case EMediaType.FlashMovie: Extensions = "*.flv"; break;
+                    case EMediaType.ScormPackage: Extensions = "*.zip"; break;
+                    default: Extensions = string.Empty; break;
+                }
+                // The file dialog's filter lists the same patterns, e.g. "*.swf|*.swf".
+                Filter = Extensions.Length == 0 ? string.Empty : Extensions + "|" + Extensions;
                 this.OnPropertyChanged("Type");
             }
         }

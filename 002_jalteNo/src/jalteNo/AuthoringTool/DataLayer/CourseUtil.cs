@@ -85,6 +85,8 @@ namespace jalteNo.AuthoringTool.DataLayer
             questionElement.SetAttribute("id", question.Id);
             questionElement.SetAttribute("type", question.Type);
             questionElement.SetAttribute("randomize", question.Randomize.ToString().ToLower());
+            questionElement.SetAttribute("score", question.Score.ToString());
+            questionElement.SetAttribute("numberValidChoices", question.NumberValidChoices.ToString());
             
             if (question.Prompt != null)
             {
@@ -153,6 +155,14 @@ namespace jalteNo.AuthoringTool.DataLayer
             {
                 XmlElement subElement = doc.CreateElement("feedbackIncorrect");
                 XmlCDataSection cdataSection = doc.CreateCDataSection(question.FeedbackIncorrect);
+                subElement.AppendChild(cdataSection);
+                questionElement.AppendChild(subElement);
+            }
+
+            if (question.AllTriesExhausted != null)
+            {
+                XmlElement subElement = doc.CreateElement("allTriesExhausted");
+                XmlCDataSection cdataSection = doc.CreateCDataSection(question.AllTriesExhausted);
                 subElement.AppendChild(cdataSection);
                 questionElement.AppendChild(subElement);
             }

@@ -15,6 +15,7 @@ namespace jalteNo.AuthoringTool.DataLayer
 
         private string licenseKey;
         private uint licenseInfo;
+        private DateTime firstStart;
         private static IsolatedStorageSettings defaultIsolatedStorageSettings;
 
         private static byte[] bytes = Encoding.ASCII.GetBytes("CHANGEME");
@@ -125,6 +126,12 @@ namespace jalteNo.AuthoringTool.DataLayer
         {
             get { return licenseInfo; }
             set { licenseInfo = value; }
+        }
+
+        public DateTime FirstStart
+        {
+            get { return firstStart; }
+            set { firstStart = value; }
         }
     }
 }

@@ -1,0 +1,63 @@
+namespace Licensing
+{
+    using System;
+    using System.Security.Cryptography;
+    using System.Text;
+    using jalteNo.AuthoringTool.DataLayer;
+
+    /// <summary>
+    /// Licence state: a key counts only once FrmLicense stored it after the licence server confirmed
+    /// it; otherwise the program runs as a trial of <see cref="TrialDays"/> days from its first start.
+    /// </summary>
+    public static class LicenseChecker
+    {
+        private const int TrialDays = 30;
+
+        public static bool IsLicenseKeyValid()
+        {
+            return !string.IsNullOrEmpty(IsolatedStorageSettings.Default.LicenseKey);
+        }
+
+        public static bool IsTrialExpired()
+        {
+            return RemainingTrialDays() <= 0;
+        }
+
+        /// <summary>
+        /// The first call on a machine records today as the first start in the per-machine store;
+        /// later calls count from that date.
+        /// </summary>
+        public static int RemainingTrialDays()
+        {
+            IsolatedStorageSettings settings = IsolatedStorageSettings.Default;
+            if (settings.FirstStart == DateTime.MinValue)
+            {
+                settings.FirstStart = DateTime.Today;
+                settings.Save();
+            }
+            return RemainingTrialDays(settings.FirstStart);
+        }
+
+        /// <summary>
+        /// Days left on a trial that started on <paramref name="firstStart"/>. A clock set back before
+        /// the first start counts as expired.
+        /// </summary>
+        internal static int RemainingTrialDays(DateTime firstStart)
+        {
+            int used = (DateTime.Today - firstStart.Date).Days;
+            return used < 0 ? 0 : Math.Max(0, TrialDays - used);
+        }
+
+        /// <summary>
+        /// Id of this machine sent to the licence server: a hash of the machine name.
+        /// </summary>
+        public static string GetProductLabel()
+        {
+            using (SHA1 sha = SHA1.Create())
+            {
+                byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName.ToUpperInvariant()));
+                return BitConverter.ToString(hash, 0, 8).Replace("-", string.Empty);
+            }
+        }
+    }
+}
