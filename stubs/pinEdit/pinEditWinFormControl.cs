@@ -39,6 +39,7 @@ namespace Pintexx.Components.Desktop.pinEdit
         private string file = string.Empty;
         private bool loading;
         private bool changed;
+        private string linkBase = string.Empty;
 
         public pinEditWinFormControl()
         {
@@ -184,6 +185,8 @@ namespace Pintexx.Components.Desktop.pinEdit
         /// <summary>Inserts an img tag at the caret; width and height set on the result are written on that tag.</summary>
         public object EditAddImage(string url)
         {
+            if (linkBase.Length > 0)
+                url = new Uri(linkBase).MakeRelativeUri(new Uri(url)).ToString();
             int start = box.SelectionStart;
             string tag = "<img src=\"" + WebUtility.HtmlEncode(url) + "\" />";
             box.SelectedText = tag;
@@ -212,9 +215,13 @@ namespace Pintexx.Components.Desktop.pinEdit
             box.Select(box.TextLength, 0);
         }
 
-        /// <summary>The editor's script commands have no meaning for the source text; they are ignored.</summary>
+        /// <summary>Of the editor's script commands only Data("Insert_A_HREF", "base__PINEDIT__") is kept: the link
+        /// base that inserted image URLs are then written relative to. The others are ignored.</summary>
         public void Execute(string script)
         {
+            Match m = Regex.Match(script, "Data\\(\"Insert_A_HREF\",\"(.*?)__PINEDIT__\"\\)");
+            if (m.Success)
+                linkBase = m.Groups[1].Value;
         }
 
         private class SourceDocument : mshtml.DispHTMLDocument, mshtml.IHTMLElement

@@ -289,7 +289,21 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Base form of the main window; a plain Form.</summary>
-    public class Office2007RibbonForm : Form { }
+    public class Office2007RibbonForm : Form
+    {
+        /// <summary>
+        /// Mono leaves the window of a form run by Application.Run disabled when the form was created disabled
+        /// and is enabled later (it then ignores the mouse); its window is enabled here as well. No-op on .NET.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            if (xplatUI == null || !IsHandleCreated) return;
+            System.Reflection.MethodInfo enable = xplatUI.GetMethod("EnableWindow", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            if (enable != null) enable.Invoke(null, new object[] { Handle, Enabled });
+        }
+    }
 
     public static class RibbonPredefinedColorSchemes
     {

@@ -42,6 +42,9 @@ namespace DevComponents.DotNetBar
         public StringAlignment TextLineAlignment { get; set; }
         public bool WordWrap { get; set; }
 
+        /// <summary>Only the width limit is kept: under Mono a line taller than the label is not drawn at all.</summary>
+        public override Size MaximumSize { get { return base.MaximumSize; } set { base.MaximumSize = new Size(value.Width, 0); } }
+
         public override string Text
         {
             get { return base.Text; }
@@ -73,8 +76,21 @@ namespace DevComponents.DotNetBar
     /// <summary>A Button (so DialogResult, AcceptButton and CancelButton work).</summary>
     public class ButtonX : Button
     {
+        bool pressed;
+
         public eButtonColor ColorTable { get; set; }
         public string Tooltip { get; set; }
+
+        protected override void OnMouseDown(MouseEventArgs e) { pressed = e.Button == MouseButtons.Left; base.OnMouseDown(e); Invalidate(); }
+        protected override void OnMouseUp(MouseEventArgs e) { pressed = false; base.OnMouseUp(e); Invalidate(); }
+
+        /// <summary>Painted here: under Mono a Button lower than about 23 pixels shows no text.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ControlPaint.DrawButton(e.Graphics, ClientRectangle, !Enabled ? ButtonState.Inactive : pressed ? ButtonState.Pushed : ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(e.Graphics, Rectangle.Inflate(ClientRectangle, -3, -3));
+        }
     }
 
     public static class MessageBoxEx

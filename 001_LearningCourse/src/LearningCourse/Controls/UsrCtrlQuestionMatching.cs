@@ -72,6 +72,11 @@ namespace LearningCourse.Controls
 		/// </summary>
 		private void StorePairs()
 		{
+			// Mono's grid reports a deleted row while it is set up, before any question.
+			if (this.Question == null)
+			{
+				return;
+			}
 			this.Question.ChoicesA.Clear();
 			this.Question.ChoicesB.Clear();
 			foreach (DataGridViewRow row in this.dataGridViewPairs.Rows)

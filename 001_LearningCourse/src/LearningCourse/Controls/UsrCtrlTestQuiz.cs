@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows.Forms;
 using DataLayer;
 using DataLayer.Content;
 using DevComponents.AdvTree;
@@ -186,7 +185,11 @@ namespace LearningCourse.Controls
             Node node = new Node();
             node.Tag = tag;
             node.Expanded = true;
-            node.Text = tag is Question ? (tag as Question).Type : "Question pool";
+            // A question shows its type; one without a type (a new page's first) shows "Question".
+            if (tag is QuestionPool)
+                node.Text = "Question pool";
+            else
+                node.Text = string.IsNullOrEmpty((tag as Question).Type) ? "Question" : (tag as Question).Type;
             return node;
         }
 

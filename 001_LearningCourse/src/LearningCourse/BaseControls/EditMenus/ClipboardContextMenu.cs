@@ -5,17 +5,19 @@ namespace LearningCourse.BaseControls.EditMenus
     internal static class ClipboardContextMenu
     {
         /// <summary>
-        /// Gives a text box a context menu with Cut, Copy and Paste.
+        /// Gives a text box a context menu with Cut, Copy and Paste. It is a ContextMenu, which
+        /// also replaces the text box's own menu under Mono (a ContextMenuStrip would not show).
         /// </summary>
         internal static void AssignContextMenu(Control control)
         {
             TextBoxBase box = control as TextBoxBase;
             if (box == null) return;
-            ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add("Cut", null, delegate { box.Cut(); });
-            menu.Items.Add("Copy", null, delegate { box.Copy(); });
-            menu.Items.Add("Paste", null, delegate { box.Paste(); });
-            box.ContextMenuStrip = menu;
+            box.ContextMenu = new ContextMenu(new MenuItem[]
+            {
+                new MenuItem("Cut", delegate { box.Cut(); }),
+                new MenuItem("Copy", delegate { box.Copy(); }),
+                new MenuItem("Paste", delegate { box.Paste(); })
+            });
         }
     }
 }

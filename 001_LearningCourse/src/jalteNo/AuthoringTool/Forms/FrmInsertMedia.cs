@@ -29,6 +29,8 @@ namespace jalteNo.AuthoringTool.Forms
             AcceptButton = btnInsert;
             CancelButton = btnCancel;
             mediaFileBindingSource.DataSource = mediaFile;
+            // A new course has no media folder yet.
+            Directory.CreateDirectory(Globals.MediaFolderPath);
             CreateAllTreeNodes();
             if (!Settings.Default.MediaDialogSize.IsEmpty)
                 Size = Settings.Default.MediaDialogSize;

@@ -65,5 +65,18 @@ namespace jalteNo.AuthoringTool.Forms
         {
             get { return (string)this["LicenseRequestUrl"]; }
         }
+
+        /// <summary>
+        /// Mono reads application settings from the entry program's config file only; the config
+        /// file of the current application domain (the test assembly's under a test runner) wins.
+        /// </summary>
+        protected override void OnSettingsLoaded(object sender, SettingsLoadedEventArgs e)
+        {
+            base.OnSettingsLoaded(sender, e);
+            ClientSettingsSection section = ConfigurationManager.GetSection("applicationSettings/" + GetType().FullName) as ClientSettingsSection;
+            SettingElement url = section == null ? null : section.Settings.Get("LicenseRequestUrl");
+            if (url != null)
+                this["LicenseRequestUrl"] = url.Value.ValueXml.InnerText;
+        }
     }
 }

@@ -13,9 +13,26 @@ namespace jalteNo.AuthoringTool.DataLayer
     /// </summary>
     public static class Globals
     {
+        private static string currentLanguageCode;
+
         public static string CourseXmlPath { get; set; }
 
-        public static string CurrentLanguageCode { get; set; }
+        /// <summary>
+        /// Set when a course opens; the language's content and media folders are made then, so
+        /// that glossary, media and page files can be written there.
+        /// </summary>
+        public static string CurrentLanguageCode
+        {
+            get { return currentLanguageCode; }
+            set
+            {
+                currentLanguageCode = value;
+                if (!string.IsNullOrEmpty(CourseXmlPath))
+                {
+                    Directory.CreateDirectory(MediaFolderPath);
+                }
+            }
+        }
 
         /// <summary>
         /// The folder above the course XML's folder; empty while no course is open.

@@ -226,7 +226,6 @@ namespace jalteNo.AuthoringTool.DataLayer.Pages
 
         public void SetFileName()
         {
-            Directory.CreateDirectory(Globals.ContentFolderPath);
             HtmlFileName = GetFreeFileName();
         }
 

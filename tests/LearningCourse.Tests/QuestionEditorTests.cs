@@ -1,0 +1,49 @@
+using System.Reflection;
+using System.Windows.Forms;
+using DataLayer;
+using LearningCourse.Controls;
+using Xunit;
+
+namespace LearningCourse.Tests
+{
+    /// <summary>The question editors' boxes are bound to the question members that are saved.</summary>
+    public class QuestionEditorTests
+    {
+        /// <summary>J19-J21: a question's members show in the editors' boxes, and typing changes them.</summary>
+        [Fact]
+        public void EditorsShowAndChangeTheQuestion()
+        {
+            Question question = new Question { Prompt = "P", FeedbackCorrect = "C", FeedbackIncorrect = "I", AllTriesExhausted = "E", Review = "R", Score = 7, NumberValidChoices = 2 };
+            UsrCtrlTrueFalseType trueFalse = new UsrCtrlTrueFalseType();
+            UsrCtrlQuestionChoice choice = new UsrCtrlQuestionChoice();
+            UsrCtrlMultipleChoice multiple = new UsrCtrlMultipleChoice();
+            using (Form host = new Form())
+            {
+                // Bound boxes write back only once their window exists, as in the running program.
+                host.Controls.AddRange(new Control[] { trueFalse, choice, multiple });
+                host.Show();
+                trueFalse.Question = question;
+                choice.Question = question;
+                multiple.Question = question;
+                Assert.Equal(new[] { "P", "I", "E", "C" }, new[] { Text(trueFalse, "textBoxCorrectResponse"), Text(trueFalse, "textBoxIncorrectResponse"), Text(trueFalse, "textBoxResponceIncorrectResponse"), Text(trueFalse, "textBoxResponceCorrectResponse") });
+                Assert.Equal(new[] { "P", "7" }, new[] { Text(choice, "textBoxXValue"), Text(choice, "textBoxScoreValue") });
+                Assert.Equal(new[] { "P", "I", "R", "2" }, new[] { Text(multiple, "txtQuestionDescription"), Text(multiple, "txtFeedback"), Text(multiple, "txtMultipleChoiceText"), Text(multiple, "txtNumberValidChoices") });
+
+                Box(multiple, "txtNumberValidChoices").Text = "3";
+                Box(trueFalse, "textBoxResponceIncorrectResponse").Text = "All gone";
+                Box(choice, "textBoxXValue").Text = "Why?";
+                Assert.Equal(new object[] { 3, "All gone", "Why?" }, new object[] { question.NumberValidChoices, question.AllTriesExhausted, question.Prompt });
+            }
+        }
+
+        private static Control Box(Control editor, string name)
+        {
+            return (Control)editor.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+        }
+
+        private static string Text(Control editor, string name)
+        {
+            return Box(editor, name).Text;
+        }
+    }
+}
