@@ -20,10 +20,33 @@ namespace LearningCourse.Tests
     /// </summary>
     internal static class TestCourse
     {
+        private static readonly List<string> folders = new List<string>();
+
+        /// <summary>The folders made here are deleted when the tests end.</summary>
+        static TestCourse()
+        {
+            EventHandler delete = delegate
+            {
+                foreach (string folder in folders.Where(Directory.Exists))
+                    Directory.Delete(folder, true);
+                folders.Clear();
+            };
+            AppDomain.CurrentDomain.DomainUnload += delete;
+            AppDomain.CurrentDomain.ProcessExit += delete;
+        }
+
+        /// <summary>A new temporary folder's path (not made yet), deleted when the tests end.</summary>
+        public static string Folder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "course-" + Guid.NewGuid().ToString("N"));
+            folders.Add(folder);
+            return folder;
+        }
+
         /// <summary>Copies the template into a new temporary folder; returns the course XML's path.</summary>
         public static string Create()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "course-" + Guid.NewGuid().ToString("N"));
+            string folder = Folder();
             PageTreeHelper.CopyCourseDirectory(Globals.CourseTemplatePath, folder);
             return Path.Combine(folder, Const.coursexml);
         }

@@ -79,8 +79,10 @@ namespace LearningCourse.Controls
         private void txtPageName_Validating(object sender, CancelEventArgs e)
         {
             // Runs when focus leaves the name box; the binding updates on every keystroke, so the
-            // page already holds the new name here.
-            Page.RenameFiles();
+            // page already holds the new name here. Closing the window validates every control
+            // under Mono, also before any page is shown here.
+            if (Page != null)
+                Page.RenameFiles();
         }
 
         /// <summary>
