@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DataLayer;
@@ -33,6 +34,45 @@ namespace LearningCourse.Tests
                 Box(trueFalse, "textBoxResponceIncorrectResponse").Text = "All gone";
                 Box(choice, "textBoxXValue").Text = "Why?";
                 Assert.Equal(new object[] { 3, "All gone", "Why?" }, new object[] { question.NumberValidChoices, question.AllTriesExhausted, question.Prompt });
+            }
+        }
+
+        /// <summary>J20: text typed in the new row of the choices grid becomes one choice, and a feedback row follows.</summary>
+        [Fact]
+        public void TextTypedInTheNewRowBecomesOneChoice()
+        {
+            Question question = new Question();
+            UsrCtrlQuestionChoice editor = new UsrCtrlQuestionChoice();
+            using (Form host = new Form())
+            {
+                host.Controls.Add(editor);
+                host.Show();
+                editor.Question = question;
+                DataGridView grid = (DataGridView)Box(editor, "dataGridViewChoices");
+                grid.CurrentCell = grid[1, grid.NewRowIndex];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Paris";
+                grid.EndEdit();
+                Assert.Equal(new[] { "Paris" }, question.Choices.Select(c => c.Value));
+                Assert.Single(question.Feedbacks);
+            }
+        }
+
+        /// <summary>J21: a click on the Valid box of the multiple-choice grid's new row adds one valid choice.</summary>
+        [Fact]
+        public void ClickOnTheNewRowsValidBoxAddsOneValidChoice()
+        {
+            Question question = new Question();
+            UsrCtrlMultipleChoice editor = new UsrCtrlMultipleChoice();
+            using (Form host = new Form())
+            {
+                host.Controls.Add(editor);
+                host.Show();
+                editor.Question = question;
+                DataGridView grid = (DataGridView)Box(editor, "dataGridView1");
+                grid.CurrentCell = grid[0, grid.NewRowIndex];
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.NewRowIndex) });
+                Assert.Equal(new[] { true }, question.Choices.Select(c => c.Correct));
             }
         }
 
