@@ -1,6 +1,7 @@
 namespace Licensing
 {
     using System;
+    using System.IO.IsolatedStorage;
     using System.Security.Cryptography;
     using System.Text;
     using jalteNo.AuthoringTool.DataLayer;
@@ -34,6 +35,10 @@ namespace Licensing
             {
                 settings.FirstStart = DateTime.Today;
                 settings.Save();
+                // A first start the store did not keep (it can't be written, as for a non-root user
+                // under Mono) would begin the trial anew at every start: it counts as expired.
+                if (!IsStored())
+                    settings.FirstStart = DateTime.Today.AddDays(-TrialDays);
             }
             return RemainingTrialDays(settings.FirstStart);
         }
@@ -46,6 +51,19 @@ namespace Licensing
         {
             int used = (DateTime.Today - firstStart.Date).Days;
             return used < 0 ? 0 : Math.Max(0, TrialDays - used);
+        }
+
+        private static bool IsStored()
+        {
+            try
+            {
+                using (IsolatedStorageFile store = IsolatedStorageFile.GetStore(IsolatedStorageScope.Assembly | IsolatedStorageScope.Machine, null, null))
+                    return store.GetFileNames("ATSettings.xml").Length > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
