@@ -210,6 +210,15 @@ namespace LearningCourse.Tests
             return node;
         }
 
+        /// <summary>J30: Help reports a help file that isn't there instead of starting it (its name is a hidden string).</summary>
+        [Fact]
+        public void HelpReportsAMissingHelpFile()
+        {
+            string helpPath = Path.Combine(jalteNo.AuthoringTool.Common.AppUtils.ApplicationPath, Runtime2.ResourceLookup.GetString(1400));
+            using (MainForm form = TestCourse.Open(TestCourse.Create()))
+                Assert.Equal(new[] { string.Format(StringResources.FileNotExists, helpPath) }, TestCourse.Messages(() => Call(form, "cmdHelp_Executed")));
+        }
+
         private static void Call(MainForm form, string method, EventArgs e = null)
         {
             TestCourse.Call(form, method, null, e ?? EventArgs.Empty);
