@@ -49,7 +49,7 @@ namespace LearningCourse.Tests
             List<Exception> errors = new List<Exception>();
             System.Threading.ThreadExceptionEventHandler record = (s, e) => errors.Add(e.Exception);
             Application.ThreadException += record;
-            MainForm form = Show(TestCourse.Open(courseXml));
+            MainForm form = TestCourse.Show(TestCourse.Open(courseXml));
             Call(form, "cmdNewPage_Executed");
             Assert.Equal(new[] { StringResources.SaveChanges }, Answer(() => Call(form, "btnExit_Click"), DialogResult.Cancel));
             Assert.True(form.Visible);
@@ -108,7 +108,7 @@ namespace LearningCourse.Tests
         [Fact]
         public void MovedPagesAreUndoneAndRedoneInOneStep()
         {
-            using (MainForm form = Show(TestCourse.Open(TestCourse.Create())))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(TestCourse.Create())))
             {
                 Node course = Course(form), a = AddPage(course), b = AddPage(course);
                 AdvTree tree = Get<AdvTree>(form, "tvCourse");
@@ -222,13 +222,6 @@ namespace LearningCourse.Tests
         private static void Call(MainForm form, string method, EventArgs e = null)
         {
             TestCourse.Call(form, method, null, e ?? EventArgs.Empty);
-        }
-
-        /// <summary>Shows the window, passing the licence dialog in the trial.</summary>
-        private static MainForm Show(MainForm form)
-        {
-            Answer(() => { form.Show(); for (int i = 0; i < 100 && !form.Enabled; i++) Application.DoEvents(); }, (Action<Form>)(f => Get<Button>(f, "ButtonOk").PerformClick()));
-            return form;
         }
 
         /// <summary>Runs the action, answering the modal dialogs it opens in turn with a result or an action; returns the message boxes' texts.</summary>

@@ -59,6 +59,26 @@ namespace LearningCourse.Tests
             return form;
         }
 
+        /// <summary>Shows the window, past the licence dialog by the trial and OK, as a user starts.</summary>
+        public static MainForm Show(MainForm form)
+        {
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    jalteNo.AuthoringTool.Forms.FrmLicense dialog = Application.OpenForms.OfType<jalteNo.AuthoringTool.Forms.FrmLicense>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                form.Show();
+                for (int i = 0; i < 100 && !form.Enabled; i++)
+                    Application.DoEvents();
+            }
+            return form;
+        }
+
         /// <summary>Calls a non-public method of the main window (a handler, say).</summary>
         public static object Call(MainForm form, string method, params object[] args)
         {

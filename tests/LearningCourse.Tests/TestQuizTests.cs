@@ -27,13 +27,13 @@ namespace LearningCourse.Tests
         public void QuizAndTestPagesAddPoolsAndQuestionsOfEachType()
         {
             string courseXml = TestCourse.Create();
-            using (MainForm form = Open(courseXml))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(courseXml)))
             {
                 AddPage(form, StringResources.PageTypeQuiz);
                 AddPage(form, StringResources.PageTypeTest);
                 TestCourse.Call(form, "cmdSave_Executed", null, EventArgs.Empty);
             }
-            using (MainForm form = Open(courseXml))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(courseXml)))
             {
                 Node course = TestCourse.Field<Node>(form, "nodeCourse");
                 UsrCtrlTestQuiz quiz = TestCourse.Field<UsrCtrlTestQuiz>(form, "usrCtrlTestQuiz");
@@ -71,7 +71,7 @@ namespace LearningCourse.Tests
         [Fact]
         public void UndoAndRedoOfAnAdd()
         {
-            using (MainForm form = Open(TestCourse.Create()))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(TestCourse.Create())))
             {
                 Page page = AddPage(form, StringResources.PageTypeTest);
                 AdvTree tree = Show(form, TestCourse.Field<Node>(form, "nodeCourse").Nodes[0]);
@@ -101,7 +101,7 @@ namespace LearningCourse.Tests
         [Fact]
         public void PasteOfACopiedQuestionIntoAnotherPool()
         {
-            using (MainForm form = Open(TestCourse.Create()))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(TestCourse.Create())))
             {
                 Page page = AddPage(form, StringResources.PageTypeTest);
                 AdvTree tree = Show(form, TestCourse.Field<Node>(form, "nodeCourse").Nodes[0]);
@@ -137,7 +137,7 @@ namespace LearningCourse.Tests
         public void TestWrittenBySaveReadsBack()
         {
             string courseXml = TestCourse.Create();
-            using (MainForm form = Open(courseXml))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(courseXml)))
             {
                 AddPage(form, StringResources.PageTypeQuiz);
                 AdvTree tree = Show(form, TestCourse.Field<Node>(form, "nodeCourse").Nodes[0]);
@@ -149,34 +149,13 @@ namespace LearningCourse.Tests
                 TestCourse.Call(form, "cmdCut_Page_Executed", null, EventArgs.Empty);
                 TestCourse.Call(form, "cmdSave_Executed", null, EventArgs.Empty);
             }
-            using (MainForm form = Open(courseXml))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(courseXml)))
             {
                 AdvTree tree = Show(form, TestCourse.Field<Node>(form, "nodeCourse").Nodes[0]);
                 Question question = (Question)tree.Nodes[0].Nodes[0].Nodes.Cast<Node>().Single().Tag;
                 Assert.Equal(StringResources.QuestionTypeMatching, question.Type);
                 Assert.Equal("a-b", question.ChoicesA[0].Value + "-" + question.ChoicesB[0].Value);
             }
-        }
-
-        /// <summary>Opens the course in a main window and shows it, past the licence dialog by trial and OK.</summary>
-        private static MainForm Open(string courseXml)
-        {
-            MainForm form = TestCourse.Open(courseXml);
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    FrmLicense dialog = Application.OpenForms.OfType<FrmLicense>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null) return;
-                    timer.Stop();
-                    dialog.AcceptButton.PerformClick();
-                };
-                timer.Start();
-                form.Show();
-                for (int i = 0; i < 100 && !form.Enabled; i++)
-                    Application.DoEvents();
-            }
-            return form;
         }
 
         /// <summary>Adds a page of the type after the selection, as New Page does; returns it.</summary>
