@@ -54,6 +54,28 @@ namespace LearningCourse.Tests
             Assert.Equal(string.Format("Continue using the &trial version (expires in: {0} days).", LicenseChecker.RemainingTrialDays()), trialText);
         }
 
+        /// <summary>J1: the program started as Main starts it ends its loop when the licence dialog closes without OK.</summary>
+        [Fact]
+        public void ClosingTheLicenceDialogWithoutOkEndsTheProgram()
+        {
+            System.Threading.Thread program = new System.Threading.Thread(delegate ()
+            {
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    FrmLicense dialog = Application.OpenForms.OfType<FrmLicense>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.Close();
+                };
+                timer.Start();
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
+            }) { IsBackground = true };
+            program.SetApartmentState(System.Threading.ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(20000));
+        }
+
         /// <summary>J2: a full key goes to the licence server, whose refusal gives the invalid-key message and stores nothing.</summary>
         [Fact]
         public void RefusedKeyGivesInvalidKeyMessage()

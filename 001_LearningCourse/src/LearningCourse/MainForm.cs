@@ -1136,6 +1136,8 @@ namespace LearningCourse
                 }
                 else
                 {
+                    // Closing the main form ends the program; Mono closes no disabled form.
+                    this.Enabled = true;
                     this.Close();
                 }
             }

@@ -120,12 +120,6 @@ namespace jalteNo.AuthoringTool.Forms
             }
         }
 
-        private void FrmLicense_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (DialogResult != DialogResult.OK)            
-                Application.Exit();                            
-        }
-
         private void License_CheckedChanged(object sender, EventArgs e)
         {
             if (_rbLicenseFile.Checked)
@@ -257,7 +251,6 @@ namespace jalteNo.AuthoringTool.Forms
             this.KeyPreview = true;
             this.Name = "FrmLicense";
             this.Shown += new System.EventHandler(this.FrmLicense_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmLicense_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FrmLicense_KeyDown);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
