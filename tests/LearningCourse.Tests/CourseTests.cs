@@ -1,12 +1,15 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DataLayer;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using jalteNo.AuthoringTool.DataLayer;
 using jalteNo.AuthoringTool.DataLayer.Pages;
 using jalteNo.AuthoringTool.Resources;
+using LearningCourse.Controls;
 using NativeHelpers;
 using PageTree;
 using Utilities;
@@ -132,18 +135,23 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J11: renaming the course node renames the language; renaming a page moves its HTML and
-        /// question files to the new title's name.
+        /// J11: renaming the course node renames the language and shows on the course tab, whose
+        /// title box renames the node in turn; renaming a page moves its HTML and question files to
+        /// the new title's name.
         /// </summary>
         [Fact]
         public void RenameCourseAndPageByCellEdit()
         {
-            using (MainForm form = TestCourse.Open(TestCourse.Create()))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(TestCourse.Create())))
             {
                 Node course = TestCourse.Field<Node>(form, "nodeCourse");
                 TestCourse.Call(form, "tvCourse_AfterCellEdit", null, new CellEditEventArgs(course.Cells[0], "Renamed"));
                 Assert.Equal("Renamed", ((Course)course.Tag).GetDefaultLanguage().Title);
                 Assert.Equal("Renamed", course.Text);
+                Control title = (Control)typeof(UsrCtrlCourseInfo).GetField("txtTitle", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(TestCourse.Field<UsrCtrlCourseInfo>(form, "courseInfo"));
+                Assert.Equal("Renamed", title.Text);
+                title.Text = "Typed";
+                Assert.Equal("Typed", course.Text);
 
                 Node node = AddPage(course, "Old");
                 Page page = (Page)node.Tag;

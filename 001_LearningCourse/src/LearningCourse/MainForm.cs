@@ -626,6 +626,8 @@ namespace LearningCourse
                 case LearningCourse.Common.Const.language:
                     {
                         nodeCourse.Text = courseInfo.Language.Title;
+                        // The course tab reads the language again (Mono's binding source does not).
+                        courseInfo.bindingSource.ResetBindings(false);
                     }
                     break;
                 case LearningCourse.Common.Const.pagetype:

@@ -256,7 +256,7 @@ namespace LearningCourse.Controls
         private DevComponents.DotNetBar.ButtonX bHelp;
         private DevComponents.DotNetBar.LabelX lblDescription;
         private LearningCourse.BaseControls.CustomTextBox txtDescription;
-        private System.Windows.Forms.BindingSource bindingSource;
+        internal System.Windows.Forms.BindingSource bindingSource;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkBookmark;
         private DevComponents.DotNetBar.LabelX lblPassingScore;
         private DevComponents.Editors.IntegerInput iiPassingScore;
