@@ -102,7 +102,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J13/J14/J15: Back and Forward move a page into its previous sibling and out again; Undo and Redo
+        /// J13/J14/J15: Back and Forward move a page into its previous sibling (shown open) and out again; Undo and Redo
         /// on the focused course tree take such a move, or a drag-move between the drop handlers, as one step.
         /// </summary>
         [Fact]
@@ -115,6 +115,7 @@ namespace LearningCourse.Tests
                 tree.SelectedNode = b;
                 Call(form, "btnBack_Click");
                 Assert.Same(a, b.Parent);
+                Assert.True(a.Expanded);
                 Assert.True(Get<Command>(form, "cmdForward").Enabled);
                 Call(form, "btnForward_Click");
                 Assert.Equal(new[] { a, b }, course.Nodes.Cast<Node>());

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -51,9 +52,14 @@ namespace LearningCourse.Tests
                 Assert.True(form.QuestionButton.Enabled);
                 ButtonItem[] buttons = { form.TrueFalseButton, form.ChoiceButton, form.MultipleChoiceButton, form.MatchingButton };
                 Type[] editors = { typeof(UsrCtrlTrueFalseType), typeof(UsrCtrlQuestionChoice), typeof(UsrCtrlMultipleChoice), typeof(UsrCtrlQuestionMatching) };
+                // The first type is clicked in the opened list, over which no tooltip shows.
+                ToolStripDropDownItem list = (ToolStripDropDownItem)((List<ToolStripItem>)typeof(BaseItem).GetField("Views", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form.QuestionButton))[0];
+                list.ShowDropDown();
+                Assert.True(!list.AutoToolTip && string.IsNullOrEmpty(list.ToolTipText));
                 for (int i = 0; i < buttons.Length; i++)
                 {
-                    Click(buttons[i]);
+                    if (i == 0) list.DropDownItems[0].PerformClick();
+                    else Click(buttons[i]);
                     Assert.Equal(buttons[i].CommandParameter, ((Question)tree.SelectedNode.Tag).Type);
                     Assert.Equal(editors[i], quiz.Controls.Find("pnlEditor", false)[0].Controls.Cast<Control>().Single(c => c.Visible).GetType());
                 }

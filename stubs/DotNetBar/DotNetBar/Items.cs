@@ -184,6 +184,9 @@ namespace DevComponents.DotNetBar
                 ToolStripDropDownItem d = menu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
                 ItemViews.Fill(d.DropDownItems, SubItems, true);
                 d.DropDown.Opening += delegate (object s, CancelEventArgs e) { if (!RaisePopupOpen()) e.Cancel = true; };
+                // Mono's ToolStrip would show the item's tooltip over the open list, where it takes the click.
+                d.DropDown.Opened += delegate { d.AutoToolTip = false; d.ToolTipText = null; };
+                d.DropDown.Closed += delegate { d.AutoToolTip = true; UpdateView(d); };
                 v = d;
             }
             else v = menu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
