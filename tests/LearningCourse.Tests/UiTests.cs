@@ -37,6 +37,31 @@ namespace LearningCourse.Tests
             }
         }
 
+        /// <summary>J6: after Save, showing pages and their editor again leaves Save off; an edit turns it on.</summary>
+        [Fact]
+        public void ShowingPagesLeavesSaveOffAndAnEditTurnsItOn()
+        {
+            using (MainForm form = TestCourse.Show(TestCourse.Open(TestCourse.Create())))
+            {
+                ShowNewPage(form);
+                ShowNewPage(form);
+                Command save = TestCourse.Field<Command>(form, "cmdSave");
+                TestCourse.Call(form, "cmdSave_Executed", null, EventArgs.Empty);
+                Assert.False(save.Enabled);
+                foreach (int i in new[] { 1, 0 })
+                {
+                    TestCourse.Field<AdvTree>(form, "tvCourse").SelectedNode = TestCourse.Field<Node>(form, "nodeCourse").Nodes[i];
+                    TestCourse.Field<DevComponents.DotNetBar.TabControl>(form, "tbcContainer").SelectedTab = TestCourse.Field<TabItem>(form, "tbiQuiz");
+                    Application.DoEvents();
+                    Raise(Editor(form), "Status", "setFocus");
+                }
+                Assert.False(save.Enabled);
+                Editor(form).Text = "<p>edited</p>";
+                Raise(Editor(form), "Status", "changed");
+                Assert.True(save.Enabled);
+            }
+        }
+
         /// <summary>J18: the editor's Image button lists the media folder's images; Insert puts the chosen one in the page.</summary>
         [Fact]
         public void InsertMediaListsTheFolderFilesOfThatKindAndInsertsOne()

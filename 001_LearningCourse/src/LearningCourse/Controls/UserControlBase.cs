@@ -9,13 +9,13 @@ namespace LearningCourse.Controls
     public class UserControlBase : UserControl
     {
         /// <summary>
-        /// Tells the main form that the content changed, which enables Save. Outside the main form
-        /// it does nothing.
+        /// Tells the main form that the content changed, which enables Save. Outside the main form,
+        /// and for the notices of focus and visibility, which change nothing, it does nothing.
         /// </summary>
         protected void PropertyChanged(string name)
         {
             MainForm main = FindForm() as MainForm;
-            if (main != null)
+            if (main != null && name != "PageFocused" && name != "ShowNavigationButtons")
                 main.PropertyChanged(this, new PropertyChangedEventArgs(name));
         }
     }
