@@ -135,11 +135,14 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J16: a checked contribute or navigation radio writes its Tag to the page; the tree icons follow the page.</summary>
+        /// <summary>
+        /// J16: a checked contribute or navigation radio writes its Tag to the page; the tree icons follow the page.
+        /// Another type from the type list changes the tab's enabling and leaves the page's HTML file, also after Save.
+        /// </summary>
         [Fact]
         public void PageTabRadiosWriteThePageAndIconsFollow()
         {
-            using (MainForm form = TestCourse.Open(TestCourse.Create()))
+            using (MainForm form = TestCourse.Show(TestCourse.Open(TestCourse.Create())))
             {
                 Node node = AddPage(Course(form));
                 Page page = (Page)node.Tag;
@@ -156,6 +159,15 @@ namespace LearningCourse.Tests
                 Assert.Equal(navigate.Tag, page.NavigationText);
                 Assert.Same(page.ContributeImage, node.Cells[0].Images.Image);
                 Assert.Same(page.NavigationImage, node.Cells[1].Images.Image);
+
+                page.FileContent = "<p>kept</p>";
+                page.Save();
+                ComboBoxEx types = Get<ComboBoxEx>(info, "cbxTypeOfPage");
+                types.SelectedItem = StringResources.PageTypeQuiz;
+                typeof(UsrCtrlPageInfo).GetMethod("cbxTypeOfPage_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { types, EventArgs.Empty });
+                Assert.True(Get<Control>(info, "tableLayoutPanel15").Enabled);
+                Call(form, "cmdSave_Executed");
+                Assert.Equal("<p>kept</p>", File.ReadAllText(page.HtmlFilePath));
             }
         }
 

@@ -67,12 +67,9 @@ namespace LearningCourse.Controls
 
         private void cbxTypeOfPage_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // Fires only on a user's choice, not on a binding update. The generated HTML file is
-            // deleted before the new type is applied; the existence check keeps a missing file
-            // from being deleted.
-            if (!string.IsNullOrEmpty(Page.HtmlFileName))
-                if (System.IO.File.Exists(Page.HtmlFilePath))
-                    Page.DeleteFile();
+            // Fires only on a user's choice, not on a binding update. The type list's binding is
+            // left out (its names are hidden strings), so nothing applies the type to the page, and
+            // the page's HTML file stays.
             SetPageType(this.cbxTypeOfPage.SelectedItem.ToString());
         }
 
