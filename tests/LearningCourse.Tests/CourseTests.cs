@@ -104,8 +104,9 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J24: selection may not leave a page whose question is invalid; the question's message is
-        /// shown. The other rules give their own messages.
+        /// J24: neither selection nor a tab change may leave a page whose question is invalid, and the
+        /// refused tab change writes nothing, where a valid one stores the question; the question's
+        /// message is shown. The other rules give their own messages.
         /// </summary>
         [Fact]
         public void InvalidQuestionIsRefusedWithItsMessage()
@@ -119,12 +120,24 @@ namespace LearningCourse.Tests
                 AdvTree tree = TestCourse.Field<AdvTree>(form, "tvCourse");
                 Node course = TestCourse.Field<Node>(form, "nodeCourse");
                 Node node = AddPage(course, null, page);
+                page.SaveHtmlTemplate();
                 TestCourse.Messages(() => tree.SelectedNode = node);
 
                 Assert.Equal(new[] { StringResources.SelectCorrectAnswer }, TestCourse.Messages(() => tree.SelectedNode = course));
                 Assert.Same(node, tree.SelectedNode);
+                DevComponents.DotNetBar.TabControl tabs = TestCourse.Field<DevComponents.DotNetBar.TabControl>(form, "tbcContainer");
+                TabItem questionTab = TestCourse.Field<TabItem>(form, "tbiQuiz");
+                question.Choices[0].Correct = true;
+                tabs.SelectedTab = questionTab;
+                question.Choices[0].Correct = false;
+                File.Delete(page.XmlFilePath);
+                Assert.Equal(new[] { StringResources.SelectCorrectAnswer }, TestCourse.Messages(() => tabs.SelectedTab = TestCourse.Field<TabItem>(form, "tbiContent")));
+                Assert.Same(questionTab, tabs.SelectedTab);
+                Assert.False(File.Exists(page.XmlFilePath));
 
                 question.Choices[0].Correct = true;
+                tabs.SelectedTab = TestCourse.Field<TabItem>(form, "tbiContent");
+                Assert.True(File.Exists(page.XmlFilePath));
                 Assert.Empty(TestCourse.Messages(() => tree.SelectedNode = course));
                 Assert.Same(course, tree.SelectedNode);
             }

@@ -1156,8 +1156,9 @@ namespace LearningCourse
 
         private void tbcContainer_TabSelectedChanging(object sender, DevComponents.DotNetBar.TabStripTabChangingEventArgs e)
         {
-            // Cancels the tab change while the current page is invalid.
-            if (!NativeWindowHelper.ValidateObject(CurrentPage)) e.Cancel = true;
+            // Cancels the tab change while the current page is invalid; a cancelled change does
+            // nothing more.
+            if (!NativeWindowHelper.ValidateObject(CurrentPage)) { e.Cancel = true; return; }
             QuestionButton.Enabled = false;
             QuestionPoolButton.Enabled = false;
 
