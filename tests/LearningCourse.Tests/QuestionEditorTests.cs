@@ -37,7 +37,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J20: text typed in the new row of the choices grid becomes one choice, and a feedback row follows.</summary>
+        /// <summary>J20: text typed in the new row of the choices grid, entered from another row, becomes one more choice, and a feedback row follows.</summary>
         [Fact]
         public void TextTypedInTheNewRowBecomesOneChoice()
         {
@@ -48,21 +48,26 @@ namespace LearningCourse.Tests
                 host.Controls.Add(editor);
                 host.Show();
                 editor.Question = question;
+                question.Choices.Add(new Choice { Value = "Paris" });
+                question.Choices.Add(new Choice { Value = "Rome" });
                 DataGridView grid = (DataGridView)Box(editor, "dataGridViewChoices");
+                grid.CurrentCell = grid[1, 0];
                 grid.CurrentCell = grid[1, grid.NewRowIndex];
                 grid.BeginEdit(true);
-                grid.EditingControl.Text = "Paris";
+                grid.EditingControl.Text = "Berlin";
                 grid.EndEdit();
-                Assert.Equal(new[] { "Paris" }, question.Choices.Select(c => c.Value));
-                Assert.Single(question.Feedbacks);
+                Assert.Equal(new[] { "Paris", "Rome", "Berlin" }, question.Choices.Select(c => c.Value));
+                Assert.Equal(3, question.Feedbacks.Count);
             }
         }
 
-        /// <summary>J21: a click on the Valid box of the multiple-choice grid's new row adds one valid choice.</summary>
+        /// <summary>J21: a click on the Valid box of the multiple-choice grid's new row, entered from another row, adds one valid choice.</summary>
         [Fact]
         public void ClickOnTheNewRowsValidBoxAddsOneValidChoice()
         {
             Question question = new Question();
+            question.Choices.Add(new Choice { Value = "Red" });
+            question.Choices.Add(new Choice { Value = "Magenta" });
             UsrCtrlMultipleChoice editor = new UsrCtrlMultipleChoice();
             using (Form host = new Form())
             {
@@ -70,9 +75,10 @@ namespace LearningCourse.Tests
                 host.Show();
                 editor.Question = question;
                 DataGridView grid = (DataGridView)Box(editor, "dataGridView1");
+                grid.CurrentCell = grid[1, 0];
                 grid.CurrentCell = grid[0, grid.NewRowIndex];
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.NewRowIndex) });
-                Assert.Equal(new[] { true }, question.Choices.Select(c => c.Correct));
+                Assert.Equal(new[] { false, false, true }, question.Choices.Select(c => c.Correct));
             }
         }
 

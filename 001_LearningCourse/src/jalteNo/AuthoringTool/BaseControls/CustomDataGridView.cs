@@ -25,6 +25,19 @@ namespace jalteNo.AuthoringTool.BaseControls
         }
 
         /// <summary>
+        /// Mono's grid, entering the new row, sets the list's position to its index; the list keeps
+        /// its last item instead and moves the current cell there. Entering the new row again, at
+        /// that position, keeps it current, so an edit there adds an item (BeginEdit).
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            bool set = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (set && rowIndex == NewRowIndex && CurrentCellAddress.Y != rowIndex)
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            return set;
+        }
+
+        /// <summary>
         /// A check box clicked in the new row begins its edit itself and then toggles; beginning
         /// the edit first lets the toggle reach the added item's check box.
         /// </summary>
