@@ -86,7 +86,8 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J22: the matching editor stores its rows into both lists, evening out lists of different lengths.</summary>
+        /// <summary>J22: the matching editor stores its rows into both lists, evening out lists of different lengths;
+        /// a pair deleted with the Delete key is gone, and switching to another question and back keeps both.</summary>
         [Fact]
         public void MatchingEditorKeepsBothListsTheSameLength()
         {
@@ -94,6 +95,9 @@ namespace LearningCourse.Tests
             question.ChoicesA.Add(new Choice { Value = "a1" });
             question.ChoicesA.Add(new Choice { Value = "a2" });
             question.ChoicesB.Add(new Choice { Value = "b1" });
+            Question other = new Question();
+            other.ChoicesA.Add(new Choice { Value = "x" });
+            other.ChoicesB.Add(new Choice { Value = "y" });
             using (Form host = new Form())
             {
                 UsrCtrlQuestionMatching editor = new UsrCtrlQuestionMatching();
@@ -105,6 +109,15 @@ namespace LearningCourse.Tests
                 grid.Rows.Add("a3", null);
                 Assert.Equal(new[] { "a1", "a2", "a3" }, question.ChoicesA.Select(c => c.Value));
                 Assert.Equal(new[] { "b1", "b2", null }, question.ChoicesB.Select(c => c.Value));
+
+                grid.Rows[0].Selected = true;
+                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+                grid.CurrentCell = grid[0, grid.NewRowIndex];
+                editor.Question = other;
+                editor.Question = question;
+                Assert.Equal(new[] { "a2", "a3" }, question.ChoicesA.Select(c => c.Value));
+                Assert.Equal(new[] { "x", "y" }, new[] { other.ChoicesA.Single().Value, other.ChoicesB.Single().Value });
+                Assert.Equal("a2", grid[0, 0].Value);
             }
         }
 

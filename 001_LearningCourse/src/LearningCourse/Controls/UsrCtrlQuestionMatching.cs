@@ -44,15 +44,17 @@ namespace LearningCourse.Controls
 			set
 			{
 				this.questionBindingSource.DataSource = value;
-				// Filling the grid is no edit, so the handler is detached meanwhile. Lists of
+				// Filling the grid is no edit, so the handlers are detached meanwhile. Lists of
 				// different lengths show blanks and are stored evened out at the first edit.
 				this.dataGridViewPairs.CellValueChanged -= new DataGridViewCellEventHandler(this.dataGridViewPairs_CellValueChanged);
+				this.dataGridViewPairs.RowsRemoved -= new DataGridViewRowsRemovedEventHandler(this.dataGridViewPairs_RowsRemoved);
 				this.dataGridViewPairs.Rows.Clear();
 				for (int i = 0; i < Math.Max(value.ChoicesA.Count, value.ChoicesB.Count); i++)
 				{
 					this.dataGridViewPairs.Rows.Add(i < value.ChoicesA.Count ? value.ChoicesA[i].Value : null, i < value.ChoicesB.Count ? value.ChoicesB[i].Value : null);
 				}
 				this.dataGridViewPairs.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridViewPairs_CellValueChanged);
+				this.dataGridViewPairs.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.dataGridViewPairs_RowsRemoved);
 			}
 		}
 
@@ -61,14 +63,15 @@ namespace LearningCourse.Controls
 			this.StorePairs();
 		}
 
-		private void dataGridViewPairs_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+		private void dataGridViewPairs_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
 		{
 			this.StorePairs();
 		}
 
 		/// <summary>
 		/// Writes row i of the grid into entry i of both lists, so they always have the same
-		/// length. A new row left before any value is committed adds nothing.
+		/// length. A row with no value on either side, such as the new row or one left empty by
+		/// Return, adds nothing.
 		/// </summary>
 		private void StorePairs()
 		{
@@ -81,7 +84,7 @@ namespace LearningCourse.Controls
 			this.Question.ChoicesB.Clear();
 			foreach (DataGridViewRow row in this.dataGridViewPairs.Rows)
 			{
-				if (!row.IsNewRow)
+				if (!row.IsNewRow && (!string.IsNullOrEmpty(row.Cells[0].Value as string) || !string.IsNullOrEmpty(row.Cells[1].Value as string)))
 				{
 					this.Question.ChoicesA.Add(new Choice { Value = row.Cells[0].Value as string });
 					this.Question.ChoicesB.Add(new Choice { Value = row.Cells[1].Value as string });
@@ -156,7 +159,7 @@ namespace LearningCourse.Controls
 			this.dataGridViewPairs.Name = "dataGridViewPairs";
 			this.dataGridViewPairs.RowHeadersWidth = 30;
 			this.dataGridViewPairs.TabIndex = 3;
-			this.dataGridViewPairs.UserDeletedRow += new DataGridViewRowEventHandler(this.dataGridViewPairs_UserDeletedRow);
+			this.dataGridViewPairs.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.dataGridViewPairs_RowsRemoved);
 			this.ChoiceA.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 			this.ChoiceA.HeaderText = "A";
 			this.ChoiceA.Name = "ChoiceA";
