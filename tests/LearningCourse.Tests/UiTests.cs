@@ -86,8 +86,9 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J22: the matching editor stores its rows into both lists, evening out lists of different lengths;
-        /// a pair deleted with the Delete key is gone, and switching to another question and back keeps both.</summary>
+        /// <summary>J22: showing a question leaves its lists as they are; the matching editor stores its rows into both
+        /// lists, evening out lists of different lengths; a pair deleted with the Delete key is gone, and switching
+        /// to another question and back keeps both.</summary>
         [Fact]
         public void MatchingEditorKeepsBothListsTheSameLength()
         {
@@ -100,10 +101,14 @@ namespace LearningCourse.Tests
             other.ChoicesB.Add(new Choice { Value = "y" });
             using (Form host = new Form())
             {
-                UsrCtrlQuestionMatching editor = new UsrCtrlQuestionMatching();
+                UsrCtrlQuestionMatching editor = new UsrCtrlQuestionMatching { Visible = false };
                 host.Controls.Add(editor);
                 host.Show();
                 editor.Question = question;
+                editor.Visible = true;
+                Application.DoEvents();
+                Assert.Equal(new[] { "a1", "a2" }, question.ChoicesA.Select(c => c.Value));
+                Assert.Equal(new[] { "b1" }, question.ChoicesB.Select(c => c.Value));
                 DataGridView grid = Get<DataGridView>(editor, "dataGridViewPairs");
                 grid[1, 1].Value = "b2";
                 grid.Rows.Add("a3", null);

@@ -65,7 +65,12 @@ namespace LearningCourse.Controls
 
 		private void dataGridViewPairs_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
 		{
-			this.StorePairs();
+			// Mono's grid rebuilds its new row, the last one, when it is first shown; only the Delete
+			// key's removal of a pair, which never takes the new row, is an edit.
+			if (e.RowIndex < this.dataGridViewPairs.Rows.Count)
+			{
+				this.StorePairs();
+			}
 		}
 
 		/// <summary>
