@@ -67,6 +67,31 @@ namespace LearningCourse.Tests
             }
         }
 
+        /// <summary>
+        /// J5: a course whose language file is missing, or whose page tree does not load, is not opened; the tree
+        /// of the course opened next still repaints when a page is added.
+        /// </summary>
+        [Fact]
+        public void FailedOpensLeaveTheTreeWorking()
+        {
+            string good = TestCourse.Create(), missing = TestCourse.Create(), malformed = TestCourse.Create();
+            File.Delete(Path.Combine(Path.GetDirectoryName(missing), "..", "en", "pages.xml"));
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(malformed), "..", "en", "pages.xml"), "<xml><Page title=\"A\" contributescore=\"x\" /></xml>");
+            using (MainForm form = TestCourse.Show(TestCourse.Open(good)))
+            {
+                Assert.Equal(new[] { string.Format(StringResources.CouldNotGetTheLanguageFile, "English") },
+                    TestCourse.Messages(() => TestCourse.Call(form, "PopulateFileToApplication", missing)));
+                Assert.Throws<FormatException>(() => TestCourse.Call(form, "PopulateFileToApplication", malformed));
+                TestCourse.Call(form, "PopulateFileToApplication", good);
+                Application.DoEvents();
+                int paints = 0;
+                TestCourse.Field<AdvTree>(form, "tvCourse").Paint += delegate { paints++; };
+                AddPage(TestCourse.Field<Node>(form, "nodeCourse"), "A");
+                Application.DoEvents();
+                Assert.NotEqual(0, paints);
+            }
+        }
+
         /// <summary>J25: a question page's XML, read back as the main window reads it, holds all it wrote.</summary>
         [Fact]
         public void QuestionPageWritesItsXmlAndReadsItBack()

@@ -40,7 +40,10 @@ namespace LearningCourse.Tests
                 Assert.True(File.Exists(((Page)Course(copy).Nodes.Cast<Node>().Single().Tag).HtmlFilePath));
         }
 
-        /// <summary>J8: Exit with unsaved changes asks; Cancel keeps the window, No closes it unsaved and saves the user settings.</summary>
+        /// <summary>
+        /// J8: Exit with unsaved changes asks; Cancel, or Yes with a save that fails, keeps the window; No closes it
+        /// unsaved and saves the user settings.
+        /// </summary>
         [Fact]
         public void ExitAsksToSaveAndKeepsTheUserSettings()
         {
@@ -53,6 +56,12 @@ namespace LearningCourse.Tests
             Call(form, "cmdNewPage_Executed");
             Assert.Equal(new[] { StringResources.SaveChanges }, Answer(() => Call(form, "btnExit_Click"), DialogResult.Cancel));
             Assert.True(form.Visible);
+            File.Move(Globals.PagesXmlPath, Globals.PagesXmlPath + ".kept");
+            Directory.CreateDirectory(Globals.PagesXmlPath);
+            Assert.Equal(StringResources.SaveChanges, Answer(() => Call(form, "btnExit_Click"), DialogResult.Yes, DialogResult.OK)[0]);
+            Assert.True(form.Visible);
+            Directory.Delete(Globals.PagesXmlPath);
+            File.Move(Globals.PagesXmlPath + ".kept", Globals.PagesXmlPath);
             int width = Get<AdvTree>(form, "tvCourse").Width += 17;
             Assert.Equal(new[] { StringResources.SaveChanges }, Answer(() => Call(form, "btnExit_Click"), DialogResult.No));
             Application.ThreadException -= record;

@@ -18,7 +18,7 @@ namespace LearningCourse.Tests
     /// <summary>J26: packaging the open course as SCORM zips.</summary>
     public class PackageTests
     {
-        /// <summary>Two variants chosen: both zips are written, each with the manifest and the course's files.</summary>
+        /// <summary>Two variants chosen: both zips are written, each with its variant's manifest and the course's files.</summary>
         [Fact]
         public void ChosenVariantsAreWrittenWithManifestAndFiles()
         {
@@ -56,13 +56,15 @@ namespace LearningCourse.Tests
                 }
 
                 Assert.False(File.Exists(Globals.SCORM2004FirstEditionZipFilePath));
-                foreach (string zipPath in new[] { Globals.SCORM12ZipFilePath, Globals.SCORM2004ThirdEditionZipFilePath })
+                foreach (string[] variant in new[] { new[] { Globals.SCORM12ZipFilePath, "1.2" }, new[] { Globals.SCORM2004ThirdEditionZipFilePath, "2004 3rd Edition" } })
                 {
+                    string zipPath = variant[0];
                     using (ZipArchive zip = ZipFile.OpenRead(zipPath))
                     {
                         XDocument manifest;
                         using (Stream stream = zip.GetEntry("imsmanifest.xml").Open())
                             manifest = XDocument.Load(stream);
+                        Assert.Equal(variant[1], manifest.Descendants().First(e => e.Name.LocalName == "schemaversion").Value);
                         XElement organization = manifest.Descendants().First(e => e.Name.LocalName == "organization");
                         Assert.Equal(language.Title, organization.Elements().First(e => e.Name.LocalName == "title").Value);
                         Assert.Equal(language.Description, organization.Descendants().First(e => e.Name.LocalName == "description").Value);

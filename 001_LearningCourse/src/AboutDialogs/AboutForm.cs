@@ -28,7 +28,7 @@ namespace AboutDialogs
             // OK serves as both Accept and Cancel, so Enter and Escape both close the dialog.
             base.AcceptButton = buttonOK;
             base.CancelButton = buttonOK;
-            labelProductName.Text = (jalteNo.AuthoringTool.Resources.StringResources.ApplicationName + '\x0001' + jalteNo.AuthoringTool.Resources.StaticResources.ApplicationVersion);
+            labelProductName.Text = (jalteNo.AuthoringTool.Resources.StringResources.ApplicationName + ' ' + jalteNo.AuthoringTool.Resources.StaticResources.ApplicationVersion);
             if (!string.IsNullOrEmpty(jalteNo.AuthoringTool.DataLayer.Globals.TemplateVersion))
             {
                 labelTemplateVersion.Text = string.Format(jalteNo.AuthoringTool.Resources.StringResources.TemplateVersion, jalteNo.AuthoringTool.DataLayer.Globals.TemplateVersion);

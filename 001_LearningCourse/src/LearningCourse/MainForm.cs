@@ -670,7 +670,8 @@ namespace LearningCourse
         }
         /// <summary>
         /// Returns None when there are no unsaved changes, and Yes or No after the prompt. It
-        /// returns Cancel when the user cancels or when the page fails validation before saving.
+        /// returns Cancel when the user cancels, when the page fails validation before saving or
+        /// when the save fails.
         /// </summary>
         private DialogResult CheckSaveChanges()
         {
@@ -683,6 +684,9 @@ namespace LearningCourse
                     if (!NativeWindowHelper.ValidateObject(CurrentPage))
                         return DialogResult.Cancel;
                     cmdSave.Execute(null);
+                    // A save that fails leaves Save enabled.
+                    if (cmdSave.Enabled)
+                        return DialogResult.Cancel;
                 }
             }
             return res;
@@ -927,8 +931,9 @@ namespace LearningCourse
             }
             catch
             {
-                // On failure, the commands that need a loaded course are disabled and the
-                // exception goes on to the caller, which reports it.
+                // On failure, the tree leaves update mode, the commands that need a loaded course
+                // are disabled and the exception goes on to the caller, which reports it.
+                tvCourse.EndUpdate();
                 cmdSave.Enabled = false;
                 cmdPackage.Enabled = false;
                 btnPublish.Enabled = false;
@@ -940,6 +945,11 @@ namespace LearningCourse
                 // History is cleared whether or not the load succeeded, so undo never reaches into
                 // a previous course.
                 undoRedoHistory.Clear();
+                // Removing first keeps one handler each when a load returned before detaching them.
+                tvCourse.AfterNodeRemove -= new TreeNodeCollectionEventHandler(tvCourse_NodesChanged);
+                tvCourse.AfterNodeInsert -= new TreeNodeCollectionEventHandler(tvCourse_NodesChanged);
+                tvCourse.GotFocus -= new EventHandler(tvCourse_GotFocus);
+                tvCourse.LostFocus -= new EventHandler(tvCourse_LostFocus);
                 tvCourse.AfterNodeRemove += new TreeNodeCollectionEventHandler(tvCourse_NodesChanged);
                 tvCourse.AfterNodeInsert += new TreeNodeCollectionEventHandler(tvCourse_NodesChanged);
                 tvCourse.GotFocus += new EventHandler(tvCourse_GotFocus);

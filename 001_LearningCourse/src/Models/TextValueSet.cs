@@ -1,8 +1,8 @@
 namespace Models
 {
     /// <summary>
-    /// Four text values handed to a package export: the course title, its description and two
-    /// values the callers leave empty.
+    /// Four text values handed to a package export: the course title, its description, the
+    /// package's schema version and a value the callers leave empty.
     /// </summary>
     public class TextValueSet
     {

@@ -71,6 +71,8 @@ namespace NativeHelpers
                         ColorTable.TabControl.Default.Text);
 
             g.DrawString(text, f, brush, location);
+            brush.Dispose();
+            f.Dispose();
         }
 
         /// <summary>

@@ -10,23 +10,30 @@ namespace Scorm12Export
     using Runtime2;
 
     /// <summary>
-    /// Builds a SCORM 1.2 package of the open course: its SCO folder zipped with an imsmanifest.xml
-    /// at the root.
+    /// Builds a SCORM 1.2 or 2004 package of the open course: its SCO folder zipped with an
+    /// imsmanifest.xml at the root.
     /// </summary>
     public static class ScormPackager
     {
         private const string ManifestName = "imsmanifest.xml";
-        private static readonly XNamespace cp = "http://www.imsproject.org/xsd/imscp_rootv1p1p2";
-        private static readonly XNamespace adlcp = "http://www.adlnet.org/xsd/adlcp_rootv1p2";
-        private static readonly XNamespace md = "http://www.imsglobal.org/xsd/imsmd_rootv1p2p1";
+        private static readonly XNamespace cp12 = "http://www.imsproject.org/xsd/imscp_rootv1p1p2";
+        private static readonly XNamespace adlcp12 = "http://www.adlnet.org/xsd/adlcp_rootv1p2";
+        private static readonly XNamespace md12 = "http://www.imsglobal.org/xsd/imsmd_rootv1p2p1";
+        private static readonly XNamespace cp2004 = "http://www.imsglobal.org/xsd/imscp_v1p1";
+        private static readonly XNamespace adlcp2004 = "http://www.adlnet.org/xsd/adlcp_v1p3";
+        private static readonly XNamespace lom2004 = "http://ltsc.ieee.org/xsd/LOM";
 
         /// <summary>
         /// Writes the package to a new temporary file and returns its path. The organization takes
-        /// its title from the first value and its description from the second; the one SCO starts
+        /// its title from the first value and its description from the second; the third is the
+        /// schema version, "1.2" for SCORM 1.2 and the edition's for SCORM 2004. The one SCO starts
         /// at the page Publish opens and lists every file of the SCO folder.
         /// </summary>
         public static void ExportToZip(TextValueSet options, out string zipPath)
         {
+            bool scorm12 = options.ThirdValue == "1.2";
+            XNamespace cp = scorm12 ? cp12 : cp2004, adlcp = scorm12 ? adlcp12 : adlcp2004, md = scorm12 ? md12 : lom2004;
+            string text = scorm12 ? "langstring" : "string";
             DirectoryInfo sco = new DirectoryInfo(Globals.ScoFolderPath);
             var files = sco.GetFiles("*", SearchOption.AllDirectories)
                 .Select(f => new { f.FullName, Href = f.FullName.Substring(sco.FullName.Length).Replace('\\', '/').TrimStart('/') })
@@ -34,18 +41,18 @@ namespace Scorm12Export
             XDocument manifest = new XDocument(new XElement(cp + "manifest",
                 new XAttribute("identifier", "MANIFEST"), new XAttribute("version", "1.0"),
                 new XAttribute(XNamespace.Xmlns + "adlcp", adlcp),
-                new XElement(cp + "metadata", new XElement(cp + "schema", "ADL SCORM"), new XElement(cp + "schemaversion", "1.2")),
+                new XElement(cp + "metadata", new XElement(cp + "schema", "ADL SCORM"), new XElement(cp + "schemaversion", options.ThirdValue)),
                 new XElement(cp + "organizations", new XAttribute("default", "ORG"),
                     new XElement(cp + "organization", new XAttribute("identifier", "ORG"),
                         new XElement(cp + "title", options.FirstValue),
                         new XElement(cp + "item", new XAttribute("identifier", "ITEM"), new XAttribute("identifierref", "SCO"),
                             new XElement(cp + "title", options.FirstValue)),
                         new XElement(cp + "metadata", new XElement(md + "lom", new XElement(md + "general",
-                            new XElement(md + "title", new XElement(md + "langstring", options.FirstValue)),
-                            new XElement(md + "description", new XElement(md + "langstring", options.SecondValue))))))),
+                            new XElement(md + "title", new XElement(md + text, options.FirstValue)),
+                            new XElement(md + "description", new XElement(md + text, options.SecondValue))))))),
                 new XElement(cp + "resources",
                     new XElement(cp + "resource", new XAttribute("identifier", "SCO"), new XAttribute("type", "webcontent"),
-                        new XAttribute(adlcp + "scormtype", "sco"), new XAttribute("href", ResourceLookup.GetString(1228)),
+                        new XAttribute(adlcp + (scorm12 ? "scormtype" : "scormType"), "sco"), new XAttribute("href", ResourceLookup.GetString(1228)),
                         files.Select(f => new XElement(cp + "file", new XAttribute("href", f.Href)))))));
 
             zipPath = Path.GetTempFileName();

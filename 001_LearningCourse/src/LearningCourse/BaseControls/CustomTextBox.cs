@@ -51,10 +51,12 @@ namespace LearningCourse.BaseControls
 		private void CustomTextBox_ButtonCustomClick(object sender, EventArgs e)
 		{
 			// open dialog box
-			FrmHtmlEditor frm = new FrmHtmlEditor();
-			frm.HtmlText = Text;
-			if ( frm.ShowDialog() == DialogResult.OK )
-				Text = frm.HtmlText;
+			using (FrmHtmlEditor frm = new FrmHtmlEditor())
+			{
+				frm.HtmlText = Text;
+				if ( frm.ShowDialog() == DialogResult.OK )
+					Text = frm.HtmlText;
+			}
 
 		}
 

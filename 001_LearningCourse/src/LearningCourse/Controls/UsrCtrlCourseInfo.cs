@@ -139,6 +139,7 @@ namespace LearningCourse.Controls
                         outputFile.Write(frmHtmlEditor.HtmlText);
                     }
                 }
+                frmHtmlEditor.Dispose();
 
 
             }

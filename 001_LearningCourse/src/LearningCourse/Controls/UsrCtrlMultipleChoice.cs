@@ -51,10 +51,12 @@ namespace LearningCourse.Controls
 			}
 			set
 			{
+				// The previous question's list is let go; unsubscribing first also keeps a single
+				// handler when the same Choices list is assigned again. A null value throws here,
+				// after the binding source has already taken it.
+				if (this.Question != null)
+					this.Question.Choices.ListChanged -= new ListChangedEventHandler(this.Choices_ListChanged);
 				this.questionBindingSource.DataSource = value;
-				// Unsubscribing first keeps a single handler when the same Choices list is
-				// assigned again; a new Question is still never detached from the previous one's
-				// list. A null value throws here, after the binding source has already taken it.
 				value.Choices.ListChanged -= new ListChangedEventHandler(this.Choices_ListChanged);
 				this.dataGridView1.DataSource = value.Choices;
 				value.Choices.ListChanged += new ListChangedEventHandler(this.Choices_ListChanged);
@@ -108,14 +110,16 @@ namespace LearningCourse.Controls
 			}
 			if (e.ColumnIndex == this.HTML.Index)
 			{
-				FrmHtmlEditor frmHtmlEditor = new FrmHtmlEditor();
-				frmHtmlEditor.HtmlText = (this.dataGridView1.Rows[e.RowIndex].DataBoundItem as Choice).Value;
-				// The host is only notified when the dialog is confirmed and the HTML actually
-				// differs.
-				if (frmHtmlEditor.ShowDialog() == DialogResult.OK && (this.dataGridView1.Rows[e.RowIndex].DataBoundItem as Choice).Value != frmHtmlEditor.HtmlText)
+				using (FrmHtmlEditor frmHtmlEditor = new FrmHtmlEditor())
 				{
-					(this.dataGridView1.Rows[e.RowIndex].DataBoundItem as Choice).Value = frmHtmlEditor.HtmlText;
-					this.PropertyChanged("Question");
+					frmHtmlEditor.HtmlText = (this.dataGridView1.Rows[e.RowIndex].DataBoundItem as Choice).Value;
+					// The host is only notified when the dialog is confirmed and the HTML actually
+					// differs.
+					if (frmHtmlEditor.ShowDialog() == DialogResult.OK && (this.dataGridView1.Rows[e.RowIndex].DataBoundItem as Choice).Value != frmHtmlEditor.HtmlText)
+					{
+						(this.dataGridView1.Rows[e.RowIndex].DataBoundItem as Choice).Value = frmHtmlEditor.HtmlText;
+						this.PropertyChanged("Question");
+					}
 				}
 			}
 			else if (e.ColumnIndex == this.chk_IsValid.Index)

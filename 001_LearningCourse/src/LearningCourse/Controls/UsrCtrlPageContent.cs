@@ -204,7 +204,6 @@ DesignerSerializationVisibility.Hidden)]
             {
                 if (htmlEditor.EditGetSelectionType().ToUpper()=="CANVAS")
                 {
-                    htmlEditor.EditCut();
                     e.SuppressKeyPress = true;
 
                 }

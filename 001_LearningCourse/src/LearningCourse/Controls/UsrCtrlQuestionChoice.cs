@@ -31,9 +31,15 @@ namespace LearningCourse.Controls
             get { return bindingSource.DataSource as Question; }
             set
             {
-                // The -= before each += keeps one handler per list when the same lists are
-                // assigned again. Each list's handler mirrors adds and removes into the other
-                // list, so choices and feedbacks stay the same length.
+                // The previous question's lists are let go, and the -= before each += keeps one
+                // handler per list when the same lists are assigned again. Each list's handler
+                // mirrors adds and removes into the other list, so choices and feedbacks stay the
+                // same length.
+                if (Question != null)
+                {
+                    Question.Choices.ListChanged -= new ListChangedEventHandler(Feedbacks_ListChanged);
+                    Question.Feedbacks.ListChanged -= new ListChangedEventHandler(Choices_ListChanged);
+                }
                 bindingSource.DataSource = value;
                 value.Choices.ListChanged -= new ListChangedEventHandler(Feedbacks_ListChanged);
                 dataGridViewChoices.DataSource = value.Choices; 
@@ -85,17 +91,19 @@ namespace LearningCourse.Controls
                 // value to edit.
                 if (!(dataGridViewChoices.Rows[e.RowIndex].DataBoundItem is Choice)) return;
 
-                var frm = new FrmHtmlEditor();
-                frm.HtmlText = ((Choice) dataGridViewChoices.Rows[e.RowIndex].DataBoundItem).Value;
+                using (var frm = new FrmHtmlEditor())
+                {
+                    frm.HtmlText = ((Choice) dataGridViewChoices.Rows[e.RowIndex].DataBoundItem).Value;
 
-                if (frm.ShowDialog() != DialogResult.OK) return;
+                    if (frm.ShowDialog() != DialogResult.OK) return;
 
-                // A dialog closed with OK but no edit raises no change notice.
-                if (((Choice) dataGridViewChoices.Rows[e.RowIndex].DataBoundItem).Value == frm.HtmlText) return;
+                    // A dialog closed with OK but no edit raises no change notice.
+                    if (((Choice) dataGridViewChoices.Rows[e.RowIndex].DataBoundItem).Value == frm.HtmlText) return;
 
-                // it has been changed
-                ((Choice) dataGridViewChoices.Rows[e.RowIndex].DataBoundItem).Value = frm.HtmlText;
-                PropertyChanged(Properties.Resources.QuestionChoice_ValueChange);
+                    // it has been changed
+                    ((Choice) dataGridViewChoices.Rows[e.RowIndex].DataBoundItem).Value = frm.HtmlText;
+                    PropertyChanged(Properties.Resources.QuestionChoice_ValueChange);
+                }
             }
             else if (sender.Equals(dataGridViewFeedback))
             {
@@ -105,16 +113,18 @@ namespace LearningCourse.Controls
 
                 if (!(dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem is Feedback)) return;
 
-                var frm = new FrmHtmlEditor();
-                frm.HtmlText = ((Feedback)dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem).Value;
+                using (var frm = new FrmHtmlEditor())
+                {
+                    frm.HtmlText = ((Feedback)dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem).Value;
 
-                if (frm.ShowDialog() != DialogResult.OK) return;
+                    if (frm.ShowDialog() != DialogResult.OK) return;
 
-                if (((Feedback)dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem).Value == frm.HtmlText) return;
+                    if (((Feedback)dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem).Value == frm.HtmlText) return;
 
-                // it has been changed
-                ((Feedback)dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem).Value = frm.HtmlText;
-                PropertyChanged(Properties.Resources.QuestionChoice_ValueChange);
+                    // it has been changed
+                    ((Feedback)dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem).Value = frm.HtmlText;
+                    PropertyChanged(Properties.Resources.QuestionChoice_ValueChange);
+                }
             }
         }
 

@@ -282,7 +282,7 @@ namespace LearningCourse.Controls
 				checkBoxResponseCorrect.CheckedChanged -= new EventHandler( checkBoxResponse_CheckedChanged );
 				
 				// Exactly two choices are taken as an existing true/false pair; any other count,
-				// including zero, appends a new "True"/"False" pair with "True" correct.
+				// including zero, is replaced by a new "True"/"False" pair with "True" correct.
 				if (value.Choices.Count == 2 )
 				{
 					if (value.Choices[0].Correct )
@@ -292,8 +292,7 @@ namespace LearningCourse.Controls
 				}
 				else
 				{
-					// Adds to the list without clearing it, so a question with one or three
-					// choices ends up with three or five.
+					value.Choices.Clear();
 					value.Choices.Add( new DataLayer.Choice(){Value ="True", Correct = true} );
 					value.Choices.Add( new DataLayer.Choice(){Value ="False"} );
 					checkBoxResponseCorrect.Checked = true;

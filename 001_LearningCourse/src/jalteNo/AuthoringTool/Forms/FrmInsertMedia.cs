@@ -589,6 +589,7 @@ namespace jalteNo.AuthoringTool.Forms
                     if (File.Exists(dest))
                     {
                         MsgManager.Instance.Warning(StringResources.FileAlreadyExists);
+                        ofd.Dispose();
                         btnBrowse_Click(sender, e);
                         return;
                     }
@@ -604,6 +605,7 @@ namespace jalteNo.AuthoringTool.Forms
                         label2.Visible = false;
                     }
                 }
+                ofd.Dispose();
             }
             catch (Exception ex)
             {

@@ -351,11 +351,11 @@ namespace jalteNo.AuthoringTool.Forms
             {
                 try
                 {
-                    // Only the first value (title) and second value (description) carry course
-                    // data. The third and fourth are set to empty strings.
+                    // The first value (title) and second value (description) carry course data,
+                    // the third the package's schema version. The fourth is set to an empty string.
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("");
+                    options.SetThirdValue("CAM 1.3");
                     options.SetSecondValue(courseLanguage.Description);
                     options.SetFirstValue(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004FirstEditionPackageFilePath);
@@ -374,7 +374,7 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("");
+                    options.SetThirdValue("CAM 1.3");
                     options.SetSecondValue(courseLanguage.Description);
                     options.SetFirstValue(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004SecondEditionPackageFilePath);
@@ -393,7 +393,7 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("");
+                    options.SetThirdValue("2004 3rd Edition");
                     options.SetSecondValue(courseLanguage.Description);
                     options.SetFirstValue(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004ThirdEditionPackageFilePath);
@@ -412,7 +412,7 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("");
+                    options.SetThirdValue("2004 4th Edition");
                     options.SetSecondValue(courseLanguage.Description);
                     options.SetFirstValue(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004FourthEditionPackageFilePath);
@@ -431,7 +431,7 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("");
+                    options.SetThirdValue("1.2");
                     options.SetSecondValue(courseLanguage.Description);
                     options.SetFirstValue(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM12PackageFilePath);
