@@ -21,7 +21,7 @@ namespace LearningCourse.Tests
     public class CourseTests
     {
         /// <summary>
-        /// J4: a course copied from the template opens with its language, no pages, and a media
+        /// A course copied from the template opens with its language, no pages, and a media
         /// folder for its language.
         /// </summary>
         [Fact]
@@ -41,7 +41,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J5/J6: pages nested two deep, saved by the Save command, reopen the same.</summary>
+        /// <summary>Pages nested two deep, saved by the Save command, reopen the same.</summary>
         [Fact]
         public void NestedPagesAreSavedAndReopenTheSame()
         {
@@ -68,7 +68,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J5: a course whose language file is missing, or whose page tree does not load, is not opened; the tree
+        /// A course whose language file is missing, or whose page tree does not load, is not opened; the tree
         /// of the course opened next still repaints when a page is added.
         /// </summary>
         [Fact]
@@ -92,7 +92,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J25: a question page's XML, read back as the main window reads it, holds all it wrote.</summary>
+        /// <summary>A question page's XML, read back as the main window reads it, holds all it wrote.</summary>
         [Fact]
         public void QuestionPageWritesItsXmlAndReadsItBack()
         {
@@ -129,7 +129,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J24: neither selection nor a tab change may leave a page whose question is invalid, and the
+        /// Neither selection nor a tab change may leave a page whose question is invalid, and the
         /// refused tab change writes nothing, where a valid one stores the question; the question's
         /// message is shown. The other rules give their own messages.
         /// </summary>
@@ -173,7 +173,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J11: renaming the course node renames the language and shows on the course tab, whose
+        /// Renaming the course node renames the language and shows on the course tab, whose
         /// title box renames the node in turn; renaming a page moves its HTML and question files to
         /// the new title's name.
         /// </summary>
@@ -205,7 +205,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J12 rests on these: a pasted copy gets its own files beside the original's (name made
+        /// Cut, copy and paste of pages rest on these: a pasted copy gets its own files beside the original's (name made
         /// unique), with the same content and its own questions; a cut page's files go, and pasting
         /// it writes them back.
         /// </summary>

@@ -23,7 +23,7 @@ namespace LearningCourse.Tests
     {
         private const string FullKey = "ABCD-1234-EFGH";
 
-        /// <summary>J1: the main window opens disabled behind the licence dialog; trial + OK enables it.</summary>
+        /// <summary>The main window opens disabled behind the licence dialog; trial + OK enables it.</summary>
         [Fact]
         public void TrialAndOkEnableTheMainWindow()
         {
@@ -54,7 +54,7 @@ namespace LearningCourse.Tests
             Assert.Equal(string.Format("Continue using the &trial version (expires in: {0} days).", LicenseChecker.RemainingTrialDays()), trialText);
         }
 
-        /// <summary>J1: the program started as Main starts it ends its loop when the licence dialog closes without OK.</summary>
+        /// <summary>The program started as Main starts it ends its loop when the licence dialog closes without OK.</summary>
         [Fact]
         public void ClosingTheLicenceDialogWithoutOkEndsTheProgram()
         {
@@ -76,7 +76,7 @@ namespace LearningCourse.Tests
             Assert.True(program.Join(20000));
         }
 
-        /// <summary>J2: a full key goes to the licence server, whose refusal gives the invalid-key message and stores nothing.</summary>
+        /// <summary>A full key goes to the licence server, whose refusal gives the invalid-key message and stores nothing.</summary>
         [Fact]
         public void RefusedKeyGivesInvalidKeyMessage()
         {
@@ -94,7 +94,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J2: with no server listening at the configured address, a full key gives "could not connect",
+        /// With no server listening at the configured address, a full key gives "could not connect",
         /// while a key that does not fill the mask gives the invalid-key message, as it sends no request.
         /// </summary>
         [Fact]
@@ -105,7 +105,7 @@ namespace LearningCourse.Tests
             Assert.False(LicenseChecker.IsLicenseKeyValid());
         }
 
-        /// <summary>J3: in the trial, an eleventh page is taken back with its message.</summary>
+        /// <summary>In the trial, an eleventh page is taken back with its message.</summary>
         [Fact]
         public void EleventhPageIsTakenBackInTheTrial()
         {
@@ -121,7 +121,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J3/J29: About shows the trial's days left.</summary>
+        /// <summary>About shows the trial's days left.</summary>
         [Fact]
         public void AboutShowsTheDaysLeft()
         {

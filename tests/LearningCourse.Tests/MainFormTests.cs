@@ -23,7 +23,7 @@ namespace LearningCourse.Tests
     /// <summary>The main window's own handlers and commands: files, tree edits, page tab, colours and tooltips.</summary>
     public class MainFormTests
     {
-        /// <summary>J7: Save As copies the course to the chosen folder, where it opens; the same folder is refused.</summary>
+        /// <summary>Save As copies the course to the chosen folder, where it opens; the same folder is refused.</summary>
         [Fact]
         public void SaveAsCopiesTheCourseAndRefusesTheSameFolder()
         {
@@ -41,7 +41,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J8: Exit with unsaved changes asks; Cancel, or Yes with a save that fails, keeps the window; No closes it
+        /// Exit with unsaved changes asks; Cancel, or Yes with a save that fails, keeps the window; No closes it
         /// unsaved and saves the user settings.
         /// </summary>
         [Fact]
@@ -74,7 +74,7 @@ namespace LearningCourse.Tests
                 Assert.Empty(Course(again).Nodes);
         }
 
-        /// <summary>J9: Edit Glossary starts the HTML editor from the template; OK writes the file, which the next edit starts from.</summary>
+        /// <summary>Edit Glossary starts the HTML editor from the template; OK writes the file, which the next edit starts from.</summary>
         [Fact]
         public void EditGlossaryWritesTheFileFromTheTemplate()
         {
@@ -90,7 +90,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J10: a new page goes first under the course, else right after the selection; it gets the template HTML; pages are renumbered.</summary>
+        /// <summary>A new page goes first under the course, else right after the selection; it gets the template HTML; pages are renumbered.</summary>
         [Fact]
         public void NewPageGoesFirstOrAfterTheSelection()
         {
@@ -111,7 +111,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J13/J14/J15: Back and Forward move a page into its previous sibling (shown open) and out again; Undo and Redo
+        /// Back and Forward move a page into its previous sibling (shown open) and out again; Undo and Redo
         /// on the focused course tree take such a move, or a drag-move between the drop handlers, as one step.
         /// </summary>
         [Fact]
@@ -145,7 +145,7 @@ namespace LearningCourse.Tests
         }
 
         /// <summary>
-        /// J16: a checked contribute or navigation radio writes its Tag to the page; the tree icons follow the page.
+        /// A checked contribute or navigation radio writes its Tag to the page; the tree icons follow the page.
         /// Another type from the type list changes the tab's enabling and leaves the page's HTML file, also after Save.
         /// </summary>
         [Fact]
@@ -180,7 +180,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J28: a picked base colour tints the renderer and tab strip; saved as the setting, it is applied at the next start.</summary>
+        /// <summary>A picked base colour tints the renderer and tab strip; saved as the setting, it is applied at the next start.</summary>
         [Fact]
         public void BaseColourTintsTheWindowAndIsSaved()
         {
@@ -202,7 +202,7 @@ namespace LearningCourse.Tests
             RibbonPredefinedColorSchemes.ChangeOffice2007ColorTable(null, eOffice2007ColorScheme.Blue, Color.Empty);
         }
 
-        /// <summary>J32: the mouse over a page's contribute or navigation icon shows that icon's tooltip; elsewhere none.</summary>
+        /// <summary>The mouse over a page's contribute or navigation icon shows that icon's tooltip; elsewhere none.</summary>
         [Fact]
         public void TreeTooltipsFollowTheIconUnderTheMouse()
         {
@@ -232,7 +232,7 @@ namespace LearningCourse.Tests
             return node;
         }
 
-        /// <summary>J30: Help reports a help file that isn't there instead of starting it (its name is a hidden string).</summary>
+        /// <summary>Help reports a help file that isn't there instead of starting it (its name is a hidden string).</summary>
         [Fact]
         public void HelpReportsAMissingHelpFile()
         {

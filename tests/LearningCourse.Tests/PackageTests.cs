@@ -15,7 +15,7 @@ using Xunit;
 
 namespace LearningCourse.Tests
 {
-    /// <summary>J26: packaging the open course as SCORM zips.</summary>
+    /// <summary>Packaging the open course as SCORM zips.</summary>
     public class PackageTests
     {
         /// <summary>Two variants chosen: both zips are written, each with its variant's manifest and the course's files.</summary>

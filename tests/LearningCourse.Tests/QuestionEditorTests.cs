@@ -10,7 +10,7 @@ namespace LearningCourse.Tests
     /// <summary>The question editors' boxes are bound to the question members that are saved.</summary>
     public class QuestionEditorTests
     {
-        /// <summary>J19-J21: a question's members show in the editors' boxes, and typing changes them.</summary>
+        /// <summary>A question's members show in the editors' boxes, and typing changes them.</summary>
         [Fact]
         public void EditorsShowAndChangeTheQuestion()
         {
@@ -37,7 +37,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J20: text typed in the new row of the choices grid, entered from another row, becomes one more choice, and a feedback row follows.</summary>
+        /// <summary>Text typed in the new row of the choices grid, entered from another row, becomes one more choice, and a feedback row follows.</summary>
         [Fact]
         public void TextTypedInTheNewRowBecomesOneChoice()
         {
@@ -61,7 +61,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J21: a click on the Valid box of the multiple-choice grid's new row, entered from another row, adds one valid choice.</summary>
+        /// <summary>A click on the Valid box of the multiple-choice grid's new row, entered from another row, adds one valid choice.</summary>
         [Fact]
         public void ClickOnTheNewRowsValidBoxAddsOneValidChoice()
         {

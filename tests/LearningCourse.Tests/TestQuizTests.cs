@@ -21,7 +21,7 @@ namespace LearningCourse.Tests
     public class TestQuizTests
     {
         /// <summary>
-        /// J23: quiz and test pages read from the course file show the editor; the Question buttons add
+        /// Quiz and test pages read from the course file show the editor; the Question buttons add
         /// a pool and a question of each type, each shown in its type's editor; Save writes them.
         /// </summary>
         [Fact]
@@ -138,7 +138,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J25: the test Save writes after tree edits is what the editor shows when the course is opened again.</summary>
+        /// <summary>The test Save writes after tree edits is what the editor shows when the course is opened again.</summary>
         [Fact]
         public void TestWrittenBySaveReadsBack()
         {

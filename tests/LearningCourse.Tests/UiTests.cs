@@ -22,7 +22,7 @@ namespace LearningCourse.Tests
     /// <summary>The page editor, the media dialog, the matching editor, HTML text boxes and the focus lookup.</summary>
     public class UiTests
     {
-        /// <summary>J17: an edit in the page's editor is written to the page's HTML file when the editor reports it.</summary>
+        /// <summary>An edit in the page's editor is written to the page's HTML file when the editor reports it.</summary>
         [Fact]
         public void PageContentEditReachesThePageFile()
         {
@@ -37,7 +37,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J6: after Save, showing pages and their editor again leaves Save off; an edit turns it on.</summary>
+        /// <summary>After Save, showing pages and their editor again leaves Save off; an edit turns it on.</summary>
         [Fact]
         public void ShowingPagesLeavesSaveOffAndAnEditTurnsItOn()
         {
@@ -62,7 +62,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J18: the editor's Image button lists the media folder's images; Insert puts the chosen one in the page.</summary>
+        /// <summary>The editor's Image button lists the media folder's images; Insert puts the chosen one in the page.</summary>
         [Fact]
         public void InsertMediaListsTheFolderFilesOfThatKindAndInsertsOne()
         {
@@ -86,7 +86,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J22: showing a question leaves its lists as they are; the matching editor stores its rows into both
+        /// <summary>Showing a question leaves its lists as they are; the matching editor stores its rows into both
         /// lists, evening out lists of different lengths; a pair deleted with the Delete key is gone, and switching
         /// to another question and back keeps both.</summary>
         [Fact]
@@ -126,7 +126,7 @@ namespace LearningCourse.Tests
             }
         }
 
-        /// <summary>J31: an HTML text box edits its text in the HTML dialog (OK keeps it), and its context menu cuts and pastes.</summary>
+        /// <summary>An HTML text box edits its text in the HTML dialog (OK keeps it), and its context menu cuts and pastes.</summary>
         [Fact]
         public void HtmlTextBoxEditsInTheDialogAndCutsAndPastes()
         {
