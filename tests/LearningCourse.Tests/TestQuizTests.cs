@@ -87,13 +87,13 @@ namespace LearningCourse.Tests
                 Question added = (Question)tree.SelectedNode.Tag;
                 Assert.True(form.UndoCommand.Enabled);
 
-                TestCourse.Call(form, "cmdUndoRedo_Executed_1", null, EventArgs.Empty);
+                TestCourse.Call(form, "cmdUndo_Executed", null, EventArgs.Empty);
                 Assert.Equal(1, pool.Nodes.Count);
                 Assert.DoesNotContain(added, page.Test.QuestionPool[0].Questions);
                 Assert.True(form.RedoCommand.Enabled);
                 Assert.False(form.UndoCommand.Enabled);
 
-                TestCourse.Call(form, "cmdUndoRedo_Executed", null, EventArgs.Empty);
+                TestCourse.Call(form, "cmdRedo_Executed", null, EventArgs.Empty);
                 Assert.Same(added, pool.Nodes[1].Tag);
                 Assert.Same(added, page.Test.QuestionPool[0].Questions[1]);
                 Assert.False(form.RedoCommand.Enabled);
@@ -130,9 +130,9 @@ namespace LearningCourse.Tests
                 tree.SelectedNode = first.Nodes[0];
                 TestCourse.Call(form, "cmdCut_Page_Executed", null, EventArgs.Empty);
                 Assert.Empty(page.Test.QuestionPool[0].Questions);
-                TestCourse.Call(form, "cmdUndoRedo_Executed_1", null, EventArgs.Empty);
+                TestCourse.Call(form, "cmdUndo_Executed", null, EventArgs.Empty);
                 Assert.Same(question, page.Test.QuestionPool[0].Questions.Single());
-                TestCourse.Call(form, "cmdUndoRedo_Executed_1", null, EventArgs.Empty);
+                TestCourse.Call(form, "cmdUndo_Executed", null, EventArgs.Empty);
                 Assert.Empty(page.Test.QuestionPool[1].Questions);
                 Assert.Same(question, first.Nodes[0].Tag);
             }

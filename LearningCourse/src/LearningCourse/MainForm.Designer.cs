@@ -403,8 +403,8 @@ namespace LearningCourse
             else
             {
                 Page page = e.Node.Tag as Page;
-                ((ObservableObject)page).PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
-                ((ObservableObject)page).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
+                page.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
+                page.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
 
                 tbiContent.Visible = true;
                 tbiCourse.Visible = false;
@@ -543,7 +543,7 @@ namespace LearningCourse
                 {
                     string navigationTip = page.NavigationTooltip;
                     if (string.CompareOrdinal(toolTip.GetToolTip(tvCourse), navigationTip) != 0)
-                        toolTip.SetToolTip(tvCourse, page.NavigationTooltip);
+                        toolTip.SetToolTip(tvCourse, navigationTip);
                     return;
                 }
                 toolTip.SetToolTip(tvCourse, string.Empty);
@@ -856,7 +856,7 @@ namespace LearningCourse
             // cmdPackage
             // 
             this.cmdPackage.Enabled = false;
-            this.cmdPackage.Executed += new System.EventHandler(this.btnCreateCourse_Click);
+            this.cmdPackage.Executed += new System.EventHandler(this.cmdPackage_Executed);
             // 
             // ribbonBarPages
             // 
@@ -1054,7 +1054,7 @@ namespace LearningCourse
             // 
             // cmdColorScheme
             // 
-            this.cmdColorScheme.Executed += new System.EventHandler(this.barColor_EventHandle);
+            this.cmdColorScheme.Executed += new System.EventHandler(this.cmdColorScheme_Executed);
             // 
             // barSilver
             // 
@@ -1273,7 +1273,7 @@ namespace LearningCourse
             // UndoCommand
             // 
             this.UndoCommand.Enabled = false;
-            this.UndoCommand.Executed += new System.EventHandler(this.cmdUndoRedo_Executed_1);
+            this.UndoCommand.Executed += new System.EventHandler(this.cmdUndo_Executed);
             // 
             // btnRedo
             // 
@@ -1289,7 +1289,7 @@ namespace LearningCourse
             // RedoCommand
             // 
             this.RedoCommand.Enabled = false;
-            this.RedoCommand.Executed += new System.EventHandler(this.cmdUndoRedo_Executed);
+            this.RedoCommand.Executed += new System.EventHandler(this.cmdRedo_Executed);
             // 
             // btnQuickOpen
             // 
@@ -1419,7 +1419,7 @@ namespace LearningCourse
             this.ctxCopy,
             this.ctxPaste});
             this.ctxTreeMenu.Text = ResourceLookup.GetString(6358);
-            this.ctxTreeMenu.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(this.cmdQuizBankPop_PopupOpen);
+            this.ctxTreeMenu.PopupOpen += new DevComponents.DotNetBar.DotNetBarManager.PopupOpenEventHandler(this.ctxTreeMenu_PopupOpen);
             // 
             // ctxNewPage
             // 

@@ -207,7 +207,7 @@ namespace LearningCourse
         /// tree uses the form's history, and any other AdvTree is the quiz tree, which has its own
         /// history.
         /// </summary>
-        private void cmdUndoRedo_Executed(object sender, EventArgs e)
+        private void cmdRedo_Executed(object sender, EventArgs e)
         {
             Control c = NativeWindowHelper.GetFocusedControl();
             if (c is AdvTree)
@@ -239,7 +239,7 @@ namespace LearningCourse
         /// Bound to UndoCommand. It dispatches on the focused control the same way the redo handler
         /// does.
         /// </summary>
-        private void cmdUndoRedo_Executed_1(object sender, EventArgs e)
+        private void cmdUndo_Executed(object sender, EventArgs e)
         {
             Control c = NativeWindowHelper.GetFocusedControl();
             if (c is AdvTree)
@@ -487,7 +487,7 @@ namespace LearningCourse
         }
         #endregion
 
-        private void barColor_EventHandle(object sender, EventArgs e)
+        private void cmdColorScheme_Executed(object sender, EventArgs e)
         {
             ICommandSource menuItem = sender as ICommandSource;
             if (menuItem.CommandParameter is string)
@@ -536,7 +536,7 @@ namespace LearningCourse
             tbcContainer.ColorScheme.TabBackground2 = ((Office2007Renderer)GlobalManager.Renderer).ColorTable.Form.BackColor;
         }
         /// <summary>
-        /// The picked colour becomes the CommandParameter, so barColor_EventHandle takes its Color
+        /// The picked colour becomes the CommandParameter, so cmdColorScheme_Executed takes its Color
         /// branch.
         /// </summary>
         private void barBaseColor_SelectedColorChanged(object sender, EventArgs e)
@@ -544,7 +544,7 @@ namespace LearningCourse
             _colorSelected = true;
             barBaseColor.CommandParameter = barBaseColor.SelectedColor;
         }
-        private void btnCreateCourse_Click(object sender, EventArgs e)
+        private void cmdPackage_Executed(object sender, EventArgs e)
         {
             try
             {
@@ -582,7 +582,7 @@ namespace LearningCourse
                 }
             }
             cmdSave.Enabled = true;
-            UpdateStateCmdSave();
+            UpdatePackagePublishCmds();
             // The counter is reset, then pages are numbered 1, 2, 3 in tree preorder. For example,
             // root children A (with child B) and C get A=1, B=2, C=3.
             pageCounter = 0;
@@ -851,8 +851,8 @@ namespace LearningCourse
                     // however many times the panel is rebuilt.
                     if (ques != null)
                     {
-                        ((ObservableObject)ques).PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
-                        ((ObservableObject)ques).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
+                        ques.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
+                        ques.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
                     }
                     item.Tag = true;
                 }
@@ -865,7 +865,7 @@ namespace LearningCourse
         }
         private void PopulateFileToApplication(string filepath)
         {
-            XmlDocument courseDoc;
+            XmlDocument pagesDoc;
             Course course;
             try
             {
@@ -887,12 +887,12 @@ namespace LearningCourse
                     MsgManager.Instance.Error(string.Format(StringResources.CouldNotGetTheLanguageFile, lang.LanguageName), string.Empty);
                     return;
                 }
-                courseDoc = new XmlDocument();
+                pagesDoc = new XmlDocument();
                 // With no resolver, loading fetches no external DTDs or entities.
-                courseDoc.XmlResolver = null;
-                courseDoc.Load(langfilepath);
+                pagesDoc.XmlResolver = null;
+                pagesDoc.Load(langfilepath);
 
-                XmlNode xmlLanguage = courseDoc.SelectSingleNode(@"xml");
+                XmlNode xmlLanguage = pagesDoc.SelectSingleNode(@"xml");
                 XmlNodeList xmlPages = xmlLanguage.SelectNodes(@"Page");
                 // The tree handlers are detached during the bulk load so it does not fire the
                 // trial check, renumbering or the dirty flag. The finally block reattaches them.
@@ -920,10 +920,10 @@ namespace LearningCourse
                 btnPublish.Enabled = true;
                 tlpProperties.Visible = true;
                 courseInfo.Language = lang;
-                ((ObservableObject)courseInfo.Language).PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
-                ((ObservableObject)courseInfo.Language).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
+                courseInfo.Language.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
+                courseInfo.Language.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PropertyChanged);
 
-                UpdateStateCmdSave();
+                UpdatePackagePublishCmds();
 
 
                 tvCourse.SelectedNode = nodeCourse;
@@ -1045,7 +1045,7 @@ namespace LearningCourse
             }
         }
 
-        private void UpdateStateCmdSave()
+        private void UpdatePackagePublishCmds()
         {
 
             // Package and publish need at least one page.
@@ -1074,9 +1074,9 @@ namespace LearningCourse
                 {
                     PopulateFileToApplication(fileDialog.FileName);
                 }
-                catch (InvalidOperationException occ)
+                catch (InvalidOperationException ex)
                 {
-                    MsgManager.Instance.Error(StringResources.UnknownCourseFormat, occ.ToString());
+                    MsgManager.Instance.Error(StringResources.UnknownCourseFormat, ex.ToString());
                 }
                 catch (XmlException xmlE)
                 {
@@ -1094,17 +1094,17 @@ namespace LearningCourse
             fbd.Description = StringResources.SelNewCourseFolder;
             if (fbd.ShowDialog() == DialogResult.OK)
             {
-                bool flag = false;
+                bool useFolder = false;
                 // An existing course folder is reused only after the user confirms.
                 if (Directory.Exists(Path.Combine(fbd.SelectedPath, Const.coursename)))
                 {
                     if (MessageBoxEx.Show(StringResources.CourseFolderAlreadyExists, StringResources.ApplicationName, MessageBoxButtons.YesNo) == DialogResult.Yes)
-                        flag = true;
+                        useFolder = true;
                 }
                 else
-                    flag = true;
+                    useFolder = true;
 
-                if (flag)
+                if (useFolder)
                 {
                     try
                     {
@@ -1191,8 +1191,8 @@ namespace LearningCourse
         }
         private void btnAbout_Click(object sender, EventArgs e)
         {
-            AboutForm a = new AboutForm();
-            a.ShowDialog();
+            AboutForm aboutForm = new AboutForm();
+            aboutForm.ShowDialog();
         }
         private void warningBox_CloseClick(object sender, EventArgs e)
         {
@@ -1200,7 +1200,7 @@ namespace LearningCourse
         }
         #endregion
 
-        private void cmdQuizBankPop_PopupOpen(object sender, PopupOpenEventArgs e)
+        private void ctxTreeMenu_PopupOpen(object sender, PopupOpenEventArgs e)
         {
             if (tvCourse.SelectedNode == null)
                 e.Cancel = true;
