@@ -174,7 +174,7 @@ namespace LearningCourse.Tests
                 ComboBoxEx types = Get<ComboBoxEx>(info, "cbxTypeOfPage");
                 types.SelectedItem = StringResources.PageTypeQuiz;
                 typeof(UsrCtrlPageInfo).GetMethod("cbxTypeOfPage_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { types, EventArgs.Empty });
-                Assert.True(Get<Control>(info, "tableLayoutPanel15").Enabled);
+                Assert.True(Get<Control>(info, "flowScoreThreshold").Enabled);
                 Call(form, "cmdSave_Executed");
                 Assert.Equal("<p>kept</p>", File.ReadAllText(page.HtmlFilePath));
             }

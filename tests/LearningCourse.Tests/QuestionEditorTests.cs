@@ -26,13 +26,13 @@ namespace LearningCourse.Tests
                 trueFalse.Question = question;
                 choice.Question = question;
                 multiple.Question = question;
-                Assert.Equal(new[] { "P", "I", "E", "C" }, new[] { Text(trueFalse, "textBoxCorrectResponse"), Text(trueFalse, "textBoxIncorrectResponse"), Text(trueFalse, "textBoxResponceIncorrectResponse"), Text(trueFalse, "textBoxResponceCorrectResponse") });
-                Assert.Equal(new[] { "P", "7" }, new[] { Text(choice, "textBoxXValue"), Text(choice, "textBoxScoreValue") });
+                Assert.Equal(new[] { "P", "I", "E", "C" }, new[] { Text(trueFalse, "textBoxQuestion"), Text(trueFalse, "textBoxIncorrectResponse"), Text(trueFalse, "textBoxResponseIncorrectResponse"), Text(trueFalse, "textBoxResponseCorrectResponse") });
+                Assert.Equal(new[] { "P", "7" }, new[] { Text(choice, "textBoxXPrompt"), Text(choice, "textBoxScoreValue") });
                 Assert.Equal(new[] { "P", "I", "R", "2" }, new[] { Text(multiple, "txtQuestionDescription"), Text(multiple, "txtFeedback"), Text(multiple, "txtMultipleChoiceText"), Text(multiple, "txtNumberValidChoices") });
 
                 Box(multiple, "txtNumberValidChoices").Text = "3";
-                Box(trueFalse, "textBoxResponceIncorrectResponse").Text = "All gone";
-                Box(choice, "textBoxXValue").Text = "Why?";
+                Box(trueFalse, "textBoxResponseIncorrectResponse").Text = "All gone";
+                Box(choice, "textBoxXPrompt").Text = "Why?";
                 Assert.Equal(new object[] { 3, "All gone", "Why?" }, new object[] { question.NumberValidChoices, question.AllTriesExhausted, question.Prompt });
             }
         }

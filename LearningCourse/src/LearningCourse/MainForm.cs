@@ -642,7 +642,7 @@ namespace LearningCourse
                         CurrentPage.SaveHtmlTemplate();
                     }
                     break;
-                case LearningCourse.Common.Const.icon:
+                case LearningCourse.Common.Const.contribute:
                     {
                         if (CurrentPage != null)
                         {

@@ -13,7 +13,7 @@ namespace LearningCourse.Common
         public const string title = "Title";
         public const string language = "Language";
         public const string pagetype = "Type";
-        public const string icon = "ContributeText";
+        public const string contribute = "ContributeText";
         public const string navigation = "NavigationText";
 
         public const string coursename = "course";

@@ -29,7 +29,7 @@ namespace LearningCourse.Controls
             htmlEditor.Status += pinEdit_HTML_Status;
             htmlEditor.MouseDown += AxPinEdit1_MouseDown;
             htmlEditor.CustomButtonClick += EditorIntegration.EditorMediaHelper.InsertMedia;
-            VisibleChanged += UsrCtrlLearnerGuide_VisibleChanged;
+            VisibleChanged += UsrCtrlPageContent_VisibleChanged;
         }
 
         protected override void Dispose(bool disposing)
@@ -159,9 +159,9 @@ DesignerSerializationVisibility.Hidden)]
         #endregion
 
 
-        private void pinEdit_HTML_Status(object sender, string str)
+        private void pinEdit_HTML_Status(object sender, string status)
         {
-            switch (str)
+            switch (status)
             {
                 case "changed":
                     if (_page!=null)
@@ -189,7 +189,7 @@ DesignerSerializationVisibility.Hidden)]
 
 
 
-        private void UsrCtrlLearnerGuide_VisibleChanged(object sender, EventArgs e)
+        private void UsrCtrlPageContent_VisibleChanged(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(Globals.CourseXmlPath))
             {
@@ -200,7 +200,7 @@ DesignerSerializationVisibility.Hidden)]
         private void AxPinEdit1_KeyDown(object sender, KeyEventArgs e)
         {
             // Disable canvas from deleting.
-            if (e.KeyValue==8) // backspace
+            if (e.KeyCode == Keys.Back)
             {
                 if (htmlEditor.EditGetSelectionType().ToUpper()=="CANVAS")
                 {
@@ -224,8 +224,8 @@ DesignerSerializationVisibility.Hidden)]
         }
         private void SetCursor()
         {
-            mshtml.IHTMLElement e = ((mshtml.DispHTMLDocument)htmlEditor.Document).activeElement;
-            if (e.tagName=="BODY")
+            mshtml.IHTMLElement activeElement = ((mshtml.DispHTMLDocument)htmlEditor.Document).activeElement;
+            if (activeElement.tagName=="BODY")
                 htmlEditor.EditSetCursorEnd();
         }
     }

@@ -15,16 +15,16 @@ namespace LearningCourse.Controls
         private DevComponents.DotNetBar.Controls.CheckBoxX rdbContribute_Skip;
         private DevComponents.DotNetBar.Controls.CheckBoxX rdbContribute_Optional;
         private DevComponents.DotNetBar.Controls.CheckBoxX rdbContribute_Required;
-        private System.Windows.Forms.FlowLayoutPanel tableLayoutPanel15;
+        private System.Windows.Forms.FlowLayoutPanel flowScoreThreshold;
         private DevComponents.DotNetBar.LabelX lblScorePrefix;
         private DevComponents.Editors.IntegerInput intScore;
         private DevComponents.DotNetBar.LabelX lblScoreSuffix;
-        private System.Windows.Forms.FlowLayoutPanel tableLayoutPanel16;
+        private System.Windows.Forms.FlowLayoutPanel flowPercentThreshold;
         private DevComponents.DotNetBar.LabelX lblPercentPrefix;
         private DevComponents.Editors.IntegerInput intPercent;
         private DevComponents.DotNetBar.LabelX lblPercentSuffix;
         private DevComponents.DotNetBar.LabelX lblNavigate;
-        private DevComponents.DotNetBar.Controls.CheckBoxX rdbNavigte_Hide;
+        private DevComponents.DotNetBar.Controls.CheckBoxX rdbNavigate_Hide;
         private DevComponents.DotNetBar.Controls.CheckBoxX rdbNavigate_Skip;
         private DevComponents.DotNetBar.Controls.CheckBoxX rdbNavigate_Optional;
         private DevComponents.DotNetBar.Controls.CheckBoxX rdbNavigate_Required;
@@ -45,7 +45,7 @@ namespace LearningCourse.Controls
             this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.rdbNavigte_Hide = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.rdbNavigate_Hide = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.cmdNavigate = new DevComponents.DotNetBar.Command();
             this.rdbNavigate_Skip = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.rdbNavigate_Optional = new DevComponents.DotNetBar.Controls.CheckBoxX();
@@ -61,11 +61,11 @@ namespace LearningCourse.Controls
             this.rdbContribute_Skip = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.rdbContribute_Optional = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.rdbContribute_Required = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.tableLayoutPanel15 = new System.Windows.Forms.FlowLayoutPanel();
+            this.flowScoreThreshold = new System.Windows.Forms.FlowLayoutPanel();
             this.lblScorePrefix = new DevComponents.DotNetBar.LabelX();
             this.intScore = new DevComponents.Editors.IntegerInput();
             this.lblScoreSuffix = new DevComponents.DotNetBar.LabelX();
-            this.tableLayoutPanel16 = new System.Windows.Forms.FlowLayoutPanel();
+            this.flowPercentThreshold = new System.Windows.Forms.FlowLayoutPanel();
             this.lblPercentPrefix = new DevComponents.DotNetBar.LabelX();
             this.intPercent = new DevComponents.Editors.IntegerInput();
             this.lblPercentSuffix = new DevComponents.DotNetBar.LabelX();
@@ -75,9 +75,9 @@ namespace LearningCourse.Controls
             this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bds)).BeginInit();
-            this.tableLayoutPanel15.SuspendLayout();
+            this.flowScoreThreshold.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.intScore)).BeginInit();
-            this.tableLayoutPanel16.SuspendLayout();
+            this.flowPercentThreshold.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.intPercent)).BeginInit();
             this.SuspendLayout();
             // 
@@ -97,8 +97,8 @@ namespace LearningCourse.Controls
             this.tableLayoutPanel1.Controls.Add(this.rdbContribute_Skip, 1, 4);
             this.tableLayoutPanel1.Controls.Add(this.rdbContribute_Optional, 1, 5);
             this.tableLayoutPanel1.Controls.Add(this.rdbContribute_Required, 1, 6);
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel15, 1, 7);
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel16, 1, 8);
+            this.tableLayoutPanel1.Controls.Add(this.flowScoreThreshold, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.flowPercentThreshold, 1, 8);
             this.tableLayoutPanel1.Controls.Add(this.lblNavigate, 0, 9);
             this.tableLayoutPanel1.Controls.Add(this.lblInfo, 0, 11);
             this.tableLayoutPanel1.Controls.Add(this.txtInfo, 1, 11);
@@ -128,7 +128,7 @@ namespace LearningCourse.Controls
             this.tableLayoutPanel2.ColumnCount = 1;
             this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel2, 2);
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel2.Controls.Add(this.rdbNavigte_Hide, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.rdbNavigate_Hide, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.rdbNavigate_Skip, 0, 1);
             this.tableLayoutPanel2.Controls.Add(this.rdbNavigate_Optional, 0, 2);
             this.tableLayoutPanel2.Controls.Add(this.rdbNavigate_Required, 0, 3);
@@ -143,23 +143,23 @@ namespace LearningCourse.Controls
             this.tableLayoutPanel2.Size = new System.Drawing.Size(524, 104);
             this.tableLayoutPanel2.TabIndex = 12;
             // 
-            // rdbNavigte_Hide
+            // rdbNavigate_Hide
             // 
-            this.rdbNavigte_Hide.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.rdbNavigte_Hide.AutoSize = true;
-            this.rdbNavigte_Hide.BackgroundStyle.Class = "";
-            this.rdbNavigte_Hide.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.rdbNavigte_Hide.Command = this.cmdNavigate;
-            this.rdbNavigte_Hide.Location = new System.Drawing.Point(3, 5);
-            this.rdbNavigte_Hide.Name = Runtime2.ResourceLookup.aas(19490);
-            this.rdbNavigte_Hide.Size = new System.Drawing.Size(37, 15);
-            this.rdbNavigte_Hide.TabIndex = 0;
-            this.rdbNavigte_Hide.Tag = Runtime2.ResourceLookup.aas(19516);
-            this.rdbNavigte_Hide.Text = Runtime2.ResourceLookup.aas(19522);
+            this.rdbNavigate_Hide.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.rdbNavigate_Hide.AutoSize = true;
+            this.rdbNavigate_Hide.BackgroundStyle.Class = "";
+            this.rdbNavigate_Hide.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
+            this.rdbNavigate_Hide.Command = this.cmdNavigate;
+            this.rdbNavigate_Hide.Location = new System.Drawing.Point(3, 5);
+            this.rdbNavigate_Hide.Name = Runtime2.ResourceLookup.aas(19490);
+            this.rdbNavigate_Hide.Size = new System.Drawing.Size(37, 15);
+            this.rdbNavigate_Hide.TabIndex = 0;
+            this.rdbNavigate_Hide.Tag = Runtime2.ResourceLookup.aas(19516);
+            this.rdbNavigate_Hide.Text = Runtime2.ResourceLookup.aas(19522);
             // 
             // cmdNavigate
             // 
-            this.cmdNavigate.Executed += new System.EventHandler(this.chkNavigate_Required_CheckedChanged);
+            this.cmdNavigate.Executed += new System.EventHandler(this.cmdNavigate_Executed);
             // 
             // rdbNavigate_Skip
             // 
@@ -285,7 +285,7 @@ namespace LearningCourse.Controls
             // 
             // cmdContribute
             // 
-            this.cmdContribute.Executed += new System.EventHandler(this.chkContribute_Required_CheckedChanged);
+            this.cmdContribute.Executed += new System.EventHandler(this.cmdContribute_Executed);
             // 
             // rdbContribute_Skip
             // 
@@ -331,18 +331,18 @@ namespace LearningCourse.Controls
             this.rdbContribute_Required.Tag = Runtime2.ResourceLookup.aas(21082);
             this.rdbContribute_Required.Text = Runtime2.ResourceLookup.aas(21088);
             // 
-            // tableLayoutPanel15
+            // flowScoreThreshold
             // 
-            this.tableLayoutPanel15.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel15, 2);
-            this.tableLayoutPanel15.Controls.Add(this.lblScorePrefix);
-            this.tableLayoutPanel15.Controls.Add(this.intScore);
-            this.tableLayoutPanel15.Controls.Add(this.lblScoreSuffix);
-            this.tableLayoutPanel15.Location = new System.Drawing.Point(138, 186);
-            this.tableLayoutPanel15.Margin = new System.Windows.Forms.Padding(50, 0, 0, 0);
-            this.tableLayoutPanel15.Name = Runtime2.ResourceLookup.aas(21178);
-            this.tableLayoutPanel15.Size = new System.Drawing.Size(234, 26);
-            this.tableLayoutPanel15.TabIndex = 9;
+            this.flowScoreThreshold.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.tableLayoutPanel1.SetColumnSpan(this.flowScoreThreshold, 2);
+            this.flowScoreThreshold.Controls.Add(this.lblScorePrefix);
+            this.flowScoreThreshold.Controls.Add(this.intScore);
+            this.flowScoreThreshold.Controls.Add(this.lblScoreSuffix);
+            this.flowScoreThreshold.Location = new System.Drawing.Point(138, 186);
+            this.flowScoreThreshold.Margin = new System.Windows.Forms.Padding(50, 0, 0, 0);
+            this.flowScoreThreshold.Name = Runtime2.ResourceLookup.aas(21178);
+            this.flowScoreThreshold.Size = new System.Drawing.Size(234, 26);
+            this.flowScoreThreshold.TabIndex = 9;
             // 
             // lblScorePrefix
             // 
@@ -380,17 +380,17 @@ namespace LearningCourse.Controls
             this.lblScoreSuffix.TabIndex = 2;
             this.lblScoreSuffix.Text = Runtime2.ResourceLookup.aas(21456);
             // 
-            // tableLayoutPanel16
+            // flowPercentThreshold
             // 
-            this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel16, 2);
-            this.tableLayoutPanel16.Controls.Add(this.lblPercentPrefix);
-            this.tableLayoutPanel16.Controls.Add(this.intPercent);
-            this.tableLayoutPanel16.Controls.Add(this.lblPercentSuffix);
-            this.tableLayoutPanel16.Location = new System.Drawing.Point(138, 212);
-            this.tableLayoutPanel16.Margin = new System.Windows.Forms.Padding(50, 0, 0, 0);
-            this.tableLayoutPanel16.Name = Runtime2.ResourceLookup.aas(21480);
-            this.tableLayoutPanel16.Size = new System.Drawing.Size(379, 26);
-            this.tableLayoutPanel16.TabIndex = 10;
+            this.tableLayoutPanel1.SetColumnSpan(this.flowPercentThreshold, 2);
+            this.flowPercentThreshold.Controls.Add(this.lblPercentPrefix);
+            this.flowPercentThreshold.Controls.Add(this.intPercent);
+            this.flowPercentThreshold.Controls.Add(this.lblPercentSuffix);
+            this.flowPercentThreshold.Location = new System.Drawing.Point(138, 212);
+            this.flowPercentThreshold.Margin = new System.Windows.Forms.Padding(50, 0, 0, 0);
+            this.flowPercentThreshold.Name = Runtime2.ResourceLookup.aas(21480);
+            this.flowPercentThreshold.Size = new System.Drawing.Size(379, 26);
+            this.flowPercentThreshold.TabIndex = 10;
             // 
             // lblPercentPrefix
             // 
@@ -476,11 +476,11 @@ namespace LearningCourse.Controls
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bds)).EndInit();
-            this.tableLayoutPanel15.ResumeLayout(false);
-            this.tableLayoutPanel15.PerformLayout();
+            this.flowScoreThreshold.ResumeLayout(false);
+            this.flowScoreThreshold.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.intScore)).EndInit();
-            this.tableLayoutPanel16.ResumeLayout(false);
-            this.tableLayoutPanel16.PerformLayout();
+            this.flowPercentThreshold.ResumeLayout(false);
+            this.flowPercentThreshold.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.intPercent)).EndInit();
             this.ResumeLayout(false);
         }

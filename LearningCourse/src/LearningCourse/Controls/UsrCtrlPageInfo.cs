@@ -49,7 +49,7 @@ namespace LearningCourse.Controls
             }
         }
 
-        private void chkContribute_Required_CheckedChanged(object sender, EventArgs e)
+        private void cmdContribute_Executed(object sender, EventArgs e)
         {
             DevComponents.DotNetBar.Controls.CheckBoxX checkBox = sender as DevComponents.DotNetBar.Controls.CheckBoxX;
             // The four contribute radios share one command, so this runs for each of them; only
@@ -58,7 +58,7 @@ namespace LearningCourse.Controls
                 Page.ContributeText = checkBox.Tag.ToString();
         }
 
-        private void chkNavigate_Required_CheckedChanged(object sender, EventArgs e)
+        private void cmdNavigate_Executed(object sender, EventArgs e)
         {
             DevComponents.DotNetBar.Controls.CheckBoxX checkBox = sender as DevComponents.DotNetBar.Controls.CheckBoxX;
             if (checkBox.Checked)
@@ -85,10 +85,10 @@ namespace LearningCourse.Controls
         /// <summary>
         /// SetELearnerContribute
         /// </summary>
-        /// <param name="elm"></param>
-        private void SetELearnerContribute(ELearnerMust elm)
+        /// <param name="learnerMust"></param>
+        private void SetELearnerContribute(ELearnerMust learnerMust)
         {
-            switch (elm)
+            switch (learnerMust)
             {
                 case ELearnerMust.NOTHING:
                     this.rdbContribute_Hide.Checked = true;
@@ -111,13 +111,13 @@ namespace LearningCourse.Controls
         /// <summary>
         /// SetELearnerNavigate
         /// </summary>
-        /// <param name="elm"></param>
-        private void SetELearnerNavigate(ELearnerMust elm)
+        /// <param name="learnerMust"></param>
+        private void SetELearnerNavigate(ELearnerMust learnerMust)
         {
-            switch (elm)
+            switch (learnerMust)
             {
                 case ELearnerMust.NOTHING:
-                    this.rdbNavigte_Hide.Checked = true;
+                    this.rdbNavigate_Hide.Checked = true;
                     break;
                 case ELearnerMust.COMPLETE:
                     this.rdbNavigate_Optional.Checked = true;
@@ -141,8 +141,8 @@ namespace LearningCourse.Controls
             {
                 this.rdbContribute_Optional.Enabled = false;
                 this.rdbContribute_Required.Enabled = false;
-                this.tableLayoutPanel15.Enabled = false;
-                this.tableLayoutPanel16.Enabled = false;
+                this.flowScoreThreshold.Enabled = false;
+                this.flowPercentThreshold.Enabled = false;
                 this.rdbNavigate_Optional.Enabled = false;
                 this.rdbNavigate_Required.Enabled = false;
 
@@ -150,8 +150,8 @@ namespace LearningCourse.Controls
                 // is.
                 if (!this.rdbContribute_Hide.Checked && !this.rdbContribute_Skip.Checked)
                     this.rdbContribute_Hide.Checked = true;
-                if (!this.rdbNavigte_Hide.Checked && !this.rdbNavigate_Skip.Checked)
-                    this.rdbNavigte_Hide.Checked = true;
+                if (!this.rdbNavigate_Hide.Checked && !this.rdbNavigate_Skip.Checked)
+                    this.rdbNavigate_Hide.Checked = true;
             }
             else
             {
@@ -159,8 +159,8 @@ namespace LearningCourse.Controls
                 this.rdbContribute_Required.Enabled = true;
                 // The score threshold applies only to Quiz and Test pages; the percent threshold
                 // applies to every other type.
-                this.tableLayoutPanel15.Enabled = pageType == jalteNo.AuthoringTool.Resources.StringResources.PageTypeQuiz || pageType == jalteNo.AuthoringTool.Resources.StringResources.PageTypeTest;
-                this.tableLayoutPanel16.Enabled = true;
+                this.flowScoreThreshold.Enabled = pageType == StringResources.PageTypeQuiz || pageType == StringResources.PageTypeTest;
+                this.flowPercentThreshold.Enabled = true;
                 this.rdbNavigate_Optional.Enabled = true;
                 this.rdbNavigate_Required.Enabled = true;
             }

@@ -15,7 +15,7 @@ namespace LearningCourse.Controls
             this.tableLayoutPanelMain = new System.Windows.Forms.TableLayoutPanel();
             this.dataGridViewFeedback = new jalteNo.AuthoringTool.BaseControls.CustomDataGridView();
             this.dataGridViewTextBoxColumnFeedbackValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewButtonColumnFedbackValue = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.dataGridViewButtonColumnFeedbackValue = new System.Windows.Forms.DataGridViewButtonColumn();
             this.labelXValues = new DevComponents.DotNetBar.LabelX();
             this.textBoxScoreValue = new LearningCourse.BaseControls.CustomTextBox();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -23,9 +23,9 @@ namespace LearningCourse.Controls
             this.checkBoxXRndValues = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.labelXQuestion = new DevComponents.DotNetBar.LabelX();
             this.labelX2 = new DevComponents.DotNetBar.LabelX();
-            this.textBoxXValue = new LearningCourse.BaseControls.CustomTextBox();
+            this.textBoxXPrompt = new LearningCourse.BaseControls.CustomTextBox();
             this.dataGridViewChoices = new jalteNo.AuthoringTool.BaseControls.CustomDataGridView();
-            this.dataGridViewImageColumnChoiceValue = new System.Windows.Forms.DataGridViewImageColumn();
+            this.dataGridViewImageColumnChoiceCorrect = new System.Windows.Forms.DataGridViewImageColumn();
             this.dataGridViewTextBoxColumnChoiceValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewButtonColumnChoiceValue = new System.Windows.Forms.DataGridViewButtonColumn();
             this.tableLayoutPanelMain.SuspendLayout();
@@ -44,7 +44,7 @@ namespace LearningCourse.Controls
             this.tableLayoutPanelMain.Controls.Add(this.checkBoxXRndValues, 0, 6);
             this.tableLayoutPanelMain.Controls.Add(this.labelXQuestion, 0, 0);
             this.tableLayoutPanelMain.Controls.Add(this.labelX2, 0, 2);
-            this.tableLayoutPanelMain.Controls.Add(this.textBoxXValue, 0, 1);
+            this.tableLayoutPanelMain.Controls.Add(this.textBoxXPrompt, 0, 1);
             this.tableLayoutPanelMain.Controls.Add(this.dataGridViewChoices, 0, 3);
             this.tableLayoutPanelMain.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelMain.Location = new System.Drawing.Point(10, 10);
@@ -66,7 +66,7 @@ namespace LearningCourse.Controls
             this.dataGridViewFeedback.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewFeedback.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumnFeedbackValue,
-            this.dataGridViewButtonColumnFedbackValue});
+            this.dataGridViewButtonColumnFeedbackValue});
             this.tableLayoutPanelMain.SetColumnSpan(this.dataGridViewFeedback, 2);
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
@@ -92,14 +92,14 @@ namespace LearningCourse.Controls
             this.dataGridViewTextBoxColumnFeedbackValue.HeaderText = global::LearningCourse.Properties.Resources.Value;
             this.dataGridViewTextBoxColumnFeedbackValue.Name = "dataGridViewTextBoxColumnFeedbackValue";
             this.dataGridViewTextBoxColumnFeedbackValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            // dataGridViewButtonColumnFedbackValue
+            // dataGridViewButtonColumnFeedbackValue
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.NullValue = "...";
-            this.dataGridViewButtonColumnFedbackValue.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridViewButtonColumnFedbackValue.HeaderText = "";
-            this.dataGridViewButtonColumnFedbackValue.Name = "dataGridViewButtonColumnFedbackValue";
-            this.dataGridViewButtonColumnFedbackValue.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewButtonColumnFedbackValue.Width = 60;
+            this.dataGridViewButtonColumnFeedbackValue.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dataGridViewButtonColumnFeedbackValue.HeaderText = "";
+            this.dataGridViewButtonColumnFeedbackValue.Name = "dataGridViewButtonColumnFeedbackValue";
+            this.dataGridViewButtonColumnFeedbackValue.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridViewButtonColumnFeedbackValue.Width = 60;
             // labelXValues
             this.labelXValues.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.labelXValues.AutoSize = true;
@@ -160,25 +160,25 @@ namespace LearningCourse.Controls
             this.labelX2.Size = new System.Drawing.Size(139, 15);
             this.labelX2.TabIndex = 2;
             this.labelX2.Text = "<b>Question ( html allowed )</b>";
-            // textBoxXValue
-            this.textBoxXValue.Border.Class = "TextBoxBorder";
-            this.textBoxXValue.ButtonCustom.Text = "HTML";
-            this.textBoxXValue.ButtonCustom.Visible = true;
-            this.tableLayoutPanelMain.SetColumnSpan(this.textBoxXValue, 2);
-            this.textBoxXValue.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Prompt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.textBoxXValue.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textBoxXValue.IsHtmlTextBox = true;
-            this.textBoxXValue.Location = new System.Drawing.Point(3, 32);
-            this.textBoxXValue.Multiline = true;
-            this.textBoxXValue.Name = "textBoxXValue";
-            this.textBoxXValue.Size = new System.Drawing.Size(862, 54);
-            this.textBoxXValue.TabIndex = 1;
+            // textBoxXPrompt
+            this.textBoxXPrompt.Border.Class = "TextBoxBorder";
+            this.textBoxXPrompt.ButtonCustom.Text = "HTML";
+            this.textBoxXPrompt.ButtonCustom.Visible = true;
+            this.tableLayoutPanelMain.SetColumnSpan(this.textBoxXPrompt, 2);
+            this.textBoxXPrompt.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "Prompt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxXPrompt.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxXPrompt.IsHtmlTextBox = true;
+            this.textBoxXPrompt.Location = new System.Drawing.Point(3, 32);
+            this.textBoxXPrompt.Multiline = true;
+            this.textBoxXPrompt.Name = "textBoxXPrompt";
+            this.textBoxXPrompt.Size = new System.Drawing.Size(862, 54);
+            this.textBoxXPrompt.TabIndex = 1;
             // dataGridViewChoices
             this.dataGridViewChoices.BackgroundColor = System.Drawing.Color.White;
             this.dataGridViewChoices.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dataGridViewChoices.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewChoices.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.dataGridViewImageColumnChoiceValue,
+            this.dataGridViewImageColumnChoiceCorrect,
             this.dataGridViewTextBoxColumnChoiceValue,
             this.dataGridViewButtonColumnChoiceValue});
             this.tableLayoutPanelMain.SetColumnSpan(this.dataGridViewChoices, 2);
@@ -202,12 +202,12 @@ namespace LearningCourse.Controls
             this.dataGridViewChoices.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView_EditingControlShowing);
             this.dataGridViewChoices.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dataGridView_KeyPress);
             this.dataGridViewChoices.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_CellContentClick);
-            // dataGridViewImageColumnChoiceValue
-            this.dataGridViewImageColumnChoiceValue.DataPropertyName = "Correct";
-            this.dataGridViewImageColumnChoiceValue.HeaderText = "Correct";
-            this.dataGridViewImageColumnChoiceValue.Name = "dataGridViewImageColumnChoiceValue";
-            this.dataGridViewImageColumnChoiceValue.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewImageColumnChoiceValue.Width = 50;
+            // dataGridViewImageColumnChoiceCorrect
+            this.dataGridViewImageColumnChoiceCorrect.DataPropertyName = "Correct";
+            this.dataGridViewImageColumnChoiceCorrect.HeaderText = "Correct";
+            this.dataGridViewImageColumnChoiceCorrect.Name = "dataGridViewImageColumnChoiceCorrect";
+            this.dataGridViewImageColumnChoiceCorrect.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridViewImageColumnChoiceCorrect.Width = 50;
             // dataGridViewTextBoxColumnChoiceValue
             this.dataGridViewTextBoxColumnChoiceValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.dataGridViewTextBoxColumnChoiceValue.DataPropertyName = "Value";
@@ -245,12 +245,12 @@ namespace LearningCourse.Controls
         private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxXRndValues;
         private DevComponents.DotNetBar.LabelX labelXQuestion;
         private DevComponents.DotNetBar.LabelX labelX2;
-        private LearningCourse.BaseControls.CustomTextBox textBoxXValue;
+        private LearningCourse.BaseControls.CustomTextBox textBoxXPrompt;
         private jalteNo.AuthoringTool.BaseControls.CustomDataGridView dataGridViewChoices;
         private System.Windows.Forms.BindingSource bindingSource;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumnFeedbackValue;
-        private System.Windows.Forms.DataGridViewButtonColumn dataGridViewButtonColumnFedbackValue;
-        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumnChoiceValue;
+        private System.Windows.Forms.DataGridViewButtonColumn dataGridViewButtonColumnFeedbackValue;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumnChoiceCorrect;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumnChoiceValue;
         private System.Windows.Forms.DataGridViewButtonColumn dataGridViewButtonColumnChoiceValue;
     }

@@ -22,7 +22,7 @@ namespace LearningCourse.Controls
             InitializeComponent();
             dataGridViewChoices.AutoGenerateColumns = false;
             dataGridViewFeedback.AutoGenerateColumns = false;
-            dataGridViewImageColumnChoiceValue.DefaultCellStyle.NullValue = ImageResources.Unchecked;
+            dataGridViewImageColumnChoiceCorrect.DefaultCellStyle.NullValue = ImageResources.Unchecked;
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -37,17 +37,17 @@ namespace LearningCourse.Controls
                 // same length.
                 if (Question != null)
                 {
-                    Question.Choices.ListChanged -= new ListChangedEventHandler(Feedbacks_ListChanged);
-                    Question.Feedbacks.ListChanged -= new ListChangedEventHandler(Choices_ListChanged);
+                    Question.Choices.ListChanged -= new ListChangedEventHandler(Choices_ListChanged);
+                    Question.Feedbacks.ListChanged -= new ListChangedEventHandler(Feedbacks_ListChanged);
                 }
                 bindingSource.DataSource = value;
-                value.Choices.ListChanged -= new ListChangedEventHandler(Feedbacks_ListChanged);
+                value.Choices.ListChanged -= new ListChangedEventHandler(Choices_ListChanged);
                 dataGridViewChoices.DataSource = value.Choices; 
-                value.Choices.ListChanged += new ListChangedEventHandler(Feedbacks_ListChanged);
+                value.Choices.ListChanged += new ListChangedEventHandler(Choices_ListChanged);
 
-                value.Feedbacks.ListChanged -= new ListChangedEventHandler(Choices_ListChanged);
+                value.Feedbacks.ListChanged -= new ListChangedEventHandler(Feedbacks_ListChanged);
                 dataGridViewFeedback.DataSource = value.Feedbacks;                
-                value.Feedbacks.ListChanged += new ListChangedEventHandler(Choices_ListChanged);
+                value.Feedbacks.ListChanged += new ListChangedEventHandler(Feedbacks_ListChanged);
             }
         }
 
@@ -74,7 +74,7 @@ namespace LearningCourse.Controls
 
                 // Clicking the Correct cell makes that choice the only correct one. The list is
                 // reset so every row redraws its image.
-                if (dataGridViewChoices.CurrentCell.ColumnIndex == dataGridViewImageColumnChoiceValue.Index)
+                if (dataGridViewChoices.CurrentCell.ColumnIndex == dataGridViewImageColumnChoiceCorrect.Index)
                 {
                     // type image
                     ClearAllCorrects();
@@ -109,7 +109,7 @@ namespace LearningCourse.Controls
             {
                 if (dataGridViewFeedback.CurrentCell == null) return;
 
-                if (dataGridViewFeedback.CurrentCell.ColumnIndex != dataGridViewButtonColumnFedbackValue.Index) return;
+                if (dataGridViewFeedback.CurrentCell.ColumnIndex != dataGridViewButtonColumnFeedbackValue.Index) return;
 
                 if (!(dataGridViewFeedback.Rows[e.RowIndex].DataBoundItem is Feedback)) return;
 
@@ -132,7 +132,7 @@ namespace LearningCourse.Controls
         {
             // A bool becomes the checked or unchecked image. A stray Bitmap is set to null so the
             // column's NullValue, the unchecked image, is shown.
-            if (e.ColumnIndex != dataGridViewImageColumnChoiceValue.Index) return;
+            if (e.ColumnIndex != dataGridViewImageColumnChoiceCorrect.Index) return;
 
             if (e.Value is Boolean)
             {
@@ -155,7 +155,7 @@ namespace LearningCourse.Controls
             if (dataGridViewChoices.SelectedCells.Count != 1)
                 return;
 
-            if (dataGridViewChoices.SelectedCells[0].ColumnIndex != dataGridViewImageColumnChoiceValue.Index)
+            if (dataGridViewChoices.SelectedCells[0].ColumnIndex != dataGridViewImageColumnChoiceCorrect.Index)
                 return;
 
             if (e.KeyChar != ' ')
@@ -176,26 +176,26 @@ namespace LearningCourse.Controls
         /// remove does not echo back. For example, deleting feedback 2 removes choice 2, and the
         /// lists do not loop.
         /// </summary>
-        private void Choices_ListChanged(object sender, ListChangedEventArgs e)
+        private void Feedbacks_ListChanged(object sender, ListChangedEventArgs e)
         {
             var source = dataGridViewChoices.DataSource as BindingList<Choice>;
 
             switch (e.ListChangedType)
             {
                 case ListChangedType.ItemAdded:
-                    source.ListChanged -= Feedbacks_ListChanged;
+                    source.ListChanged -= Choices_ListChanged;
                     // The new row is appended at the end, which matches the position where the
                     // grid adds rows.
                     source.Add(new Choice());
-                    source.ListChanged += Feedbacks_ListChanged;
+                    source.ListChanged += Choices_ListChanged;
                     PropertyChanged(Properties.Resources.QuestionChoice_ChoiceChange);
                     break;
                 case ListChangedType.ItemDeleted:
-                    source.ListChanged -= Feedbacks_ListChanged;
+                    source.ListChanged -= Choices_ListChanged;
                     // NewIndex is the index of the removed item, so the same position is removed
                     // on the other side.
                     source.RemoveAt(e.NewIndex);
-                    source.ListChanged += Feedbacks_ListChanged;
+                    source.ListChanged += Choices_ListChanged;
                     PropertyChanged(Properties.Resources.QuestionChoice_ChoiceChange);
                     break;
             }
@@ -205,21 +205,21 @@ namespace LearningCourse.Controls
         /// Runs when the choices list changes and mirrors the change into the feedbacks list. It is
         /// detached in the same way as the handler above.
         /// </summary>
-        private void Feedbacks_ListChanged(object sender, ListChangedEventArgs e)
+        private void Choices_ListChanged(object sender, ListChangedEventArgs e)
         {
             var source = dataGridViewFeedback.DataSource as BindingList<Feedback>;
             switch (e.ListChangedType)
             {
                 case ListChangedType.ItemAdded:
-                    source.ListChanged -= Choices_ListChanged;
+                    source.ListChanged -= Feedbacks_ListChanged;
                     source.Add(new Feedback());
-                    source.ListChanged += Choices_ListChanged;
+                    source.ListChanged += Feedbacks_ListChanged;
                     PropertyChanged(Properties.Resources.QuestionChoice_FeedbackChange);
                     break;
                 case ListChangedType.ItemDeleted:
-                    source.ListChanged -= Choices_ListChanged;
+                    source.ListChanged -= Feedbacks_ListChanged;
                     source.RemoveAt(e.NewIndex);
-                    source.ListChanged += Choices_ListChanged;
+                    source.ListChanged += Feedbacks_ListChanged;
                     PropertyChanged(Properties.Resources.QuestionChoice_FeedbackChange);
                     break;
             }

@@ -15,16 +15,16 @@ namespace LearningCourse.Controls
 		private DevComponents.DotNetBar.LabelX labelX1;
 		private DevComponents.DotNetBar.LabelX labelX5;
 		private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxResponseCorrect;
-		private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxResponceIncorrect;
+		private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxResponseIncorrect;
 		private DevComponents.DotNetBar.LabelX labelX9;
 		private DevComponents.DotNetBar.LabelX labelX13;
 		private DevComponents.DotNetBar.LabelX labelX14;
 		private DevComponents.DotNetBar.LabelX labelX15;
-		private LearningCourse.BaseControls.CustomTextBox textBoxCorrectResponse;
+		private LearningCourse.BaseControls.CustomTextBox textBoxQuestion;
 		private LearningCourse.BaseControls.CustomTextBox textBoxIncorrectResponse;
 		private System.Windows.Forms.BindingSource questionBindingSource;
-		private LearningCourse.BaseControls.CustomTextBox textBoxResponceIncorrectResponse;
-		private LearningCourse.BaseControls.CustomTextBox textBoxResponceCorrectResponse;
+		private LearningCourse.BaseControls.CustomTextBox textBoxResponseIncorrectResponse;
+		private LearningCourse.BaseControls.CustomTextBox textBoxResponseCorrectResponse;
 
 		/// <summary> 
 		/// Clean up any resources being used.
@@ -48,16 +48,16 @@ namespace LearningCourse.Controls
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
             this.checkBoxResponseCorrect = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.checkBoxResponceIncorrect = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.checkBoxResponseIncorrect = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.labelX9 = new DevComponents.DotNetBar.LabelX();
             this.labelX13 = new DevComponents.DotNetBar.LabelX();
             this.labelX14 = new DevComponents.DotNetBar.LabelX();
-            this.textBoxCorrectResponse = new LearningCourse.BaseControls.CustomTextBox();
+            this.textBoxQuestion = new LearningCourse.BaseControls.CustomTextBox();
             this.questionBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.textBoxIncorrectResponse = new LearningCourse.BaseControls.CustomTextBox();
-            this.textBoxResponceIncorrectResponse = new LearningCourse.BaseControls.CustomTextBox();
+            this.textBoxResponseIncorrectResponse = new LearningCourse.BaseControls.CustomTextBox();
             this.labelX15 = new DevComponents.DotNetBar.LabelX();
-            this.textBoxResponceCorrectResponse = new LearningCourse.BaseControls.CustomTextBox();
+            this.textBoxResponseCorrectResponse = new LearningCourse.BaseControls.CustomTextBox();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.questionBindingSource)).BeginInit();
             this.SuspendLayout();
@@ -70,13 +70,13 @@ namespace LearningCourse.Controls
             this.tableLayoutPanel1.Controls.Add(this.labelX1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.labelX5, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.checkBoxResponseCorrect, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.checkBoxResponceIncorrect, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.checkBoxResponseIncorrect, 0, 4);
             this.tableLayoutPanel1.Controls.Add(this.labelX9, 0, 5);
             this.tableLayoutPanel1.Controls.Add(this.labelX13, 0, 6);
             this.tableLayoutPanel1.Controls.Add(this.labelX14, 0, 7);
-            this.tableLayoutPanel1.Controls.Add(this.textBoxCorrectResponse, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxQuestion, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.textBoxIncorrectResponse, 1, 6);
-            this.tableLayoutPanel1.Controls.Add(this.textBoxResponceIncorrectResponse, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxResponseIncorrectResponse, 1, 7);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(10, 10);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -130,16 +130,16 @@ namespace LearningCourse.Controls
             this.checkBoxResponseCorrect.Text = "Correct";
             this.checkBoxResponseCorrect.CheckedChanged += new System.EventHandler(this.checkBoxResponse_CheckedChanged);
             // 
-            // checkBoxResponceIncorrect
+            // checkBoxResponseIncorrect
             // 
-            this.checkBoxResponceIncorrect.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.tableLayoutPanel1.SetColumnSpan(this.checkBoxResponceIncorrect, 2);
-            this.checkBoxResponceIncorrect.Location = new System.Drawing.Point(3, 146);
-            this.checkBoxResponceIncorrect.Name = "checkBoxResponceIncorrect";
-            this.checkBoxResponceIncorrect.Size = new System.Drawing.Size(55, 23);
-            this.checkBoxResponceIncorrect.TabIndex = 4;
-            this.checkBoxResponceIncorrect.Text = "Incorrect";
-            this.checkBoxResponceIncorrect.CheckedChanged += new System.EventHandler(this.checkBoxResponse_CheckedChanged);
+            this.checkBoxResponseIncorrect.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
+            this.tableLayoutPanel1.SetColumnSpan(this.checkBoxResponseIncorrect, 2);
+            this.checkBoxResponseIncorrect.Location = new System.Drawing.Point(3, 146);
+            this.checkBoxResponseIncorrect.Name = "checkBoxResponseIncorrect";
+            this.checkBoxResponseIncorrect.Size = new System.Drawing.Size(55, 23);
+            this.checkBoxResponseIncorrect.TabIndex = 4;
+            this.checkBoxResponseIncorrect.Text = "Incorrect";
+            this.checkBoxResponseIncorrect.CheckedChanged += new System.EventHandler(this.checkBoxResponse_CheckedChanged);
             // 
             // labelX9
             // 
@@ -175,20 +175,20 @@ namespace LearningCourse.Controls
             this.labelX14.TabIndex = 8;
             this.labelX14.Text = "All Tries Exhausted";
             // 
-            // textBoxCorrectResponse
+            // textBoxQuestion
             // 
-            this.textBoxCorrectResponse.Border.Class = "TextBoxBorder";
-            this.textBoxCorrectResponse.ButtonCustom.Text = "";
-            this.textBoxCorrectResponse.ButtonCustom.Visible = true;
-            this.tableLayoutPanel1.SetColumnSpan(this.textBoxCorrectResponse, 2);
-            this.textBoxCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "Prompt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.textBoxCorrectResponse.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textBoxCorrectResponse.IsHtmlTextBox = true;
-            this.textBoxCorrectResponse.Location = new System.Drawing.Point(3, 28);
-            this.textBoxCorrectResponse.Multiline = true;
-            this.textBoxCorrectResponse.Name = "textBoxCorrectResponse";
-            this.textBoxCorrectResponse.Size = new System.Drawing.Size(890, 54);
-            this.textBoxCorrectResponse.TabIndex = 1;
+            this.textBoxQuestion.Border.Class = "TextBoxBorder";
+            this.textBoxQuestion.ButtonCustom.Text = "";
+            this.textBoxQuestion.ButtonCustom.Visible = true;
+            this.tableLayoutPanel1.SetColumnSpan(this.textBoxQuestion, 2);
+            this.textBoxQuestion.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "Prompt", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxQuestion.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxQuestion.IsHtmlTextBox = true;
+            this.textBoxQuestion.Location = new System.Drawing.Point(3, 28);
+            this.textBoxQuestion.Multiline = true;
+            this.textBoxQuestion.Name = "textBoxQuestion";
+            this.textBoxQuestion.Size = new System.Drawing.Size(890, 54);
+            this.textBoxQuestion.TabIndex = 1;
             // 
             // questionBindingSource
             // 
@@ -207,18 +207,18 @@ namespace LearningCourse.Controls
             this.textBoxIncorrectResponse.Size = new System.Drawing.Size(796, 20);
             this.textBoxIncorrectResponse.TabIndex = 7;
             // 
-            // textBoxResponceIncorrectResponse
+            // textBoxResponseIncorrectResponse
             // 
-            this.textBoxResponceIncorrectResponse.Border.Class = "TextBoxBorder";
-            this.textBoxResponceIncorrectResponse.ButtonCustom.Text = "";
-            this.textBoxResponceIncorrectResponse.ButtonCustom.Visible = true;
-            this.textBoxResponceIncorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "AllTriesExhausted", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.textBoxResponceIncorrectResponse.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.textBoxResponceIncorrectResponse.IsHtmlTextBox = true;
-            this.textBoxResponceIncorrectResponse.Location = new System.Drawing.Point(97, 230);
-            this.textBoxResponceIncorrectResponse.Name = "textBoxResponceIncorrectResponse";
-            this.textBoxResponceIncorrectResponse.Size = new System.Drawing.Size(796, 20);
-            this.textBoxResponceIncorrectResponse.TabIndex = 9;
+            this.textBoxResponseIncorrectResponse.Border.Class = "TextBoxBorder";
+            this.textBoxResponseIncorrectResponse.ButtonCustom.Text = "";
+            this.textBoxResponseIncorrectResponse.ButtonCustom.Visible = true;
+            this.textBoxResponseIncorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "AllTriesExhausted", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxResponseIncorrectResponse.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxResponseIncorrectResponse.IsHtmlTextBox = true;
+            this.textBoxResponseIncorrectResponse.Location = new System.Drawing.Point(97, 230);
+            this.textBoxResponseIncorrectResponse.Name = "textBoxResponseIncorrectResponse";
+            this.textBoxResponseIncorrectResponse.Size = new System.Drawing.Size(796, 20);
+            this.textBoxResponseIncorrectResponse.TabIndex = 9;
             // 
             // labelX15
             // 
@@ -229,20 +229,20 @@ namespace LearningCourse.Controls
             this.labelX15.TabIndex = 1;
             this.labelX15.Text = "Correct Response Value:";
             // 
-            // textBoxResponceCorrectResponse
+            // textBoxResponseCorrectResponse
             // 
-            this.textBoxResponceCorrectResponse.Border.Class = "TextBoxBorder";
-            this.textBoxResponceCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "FeedbackCorrect", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.textBoxResponceCorrectResponse.IsHtmlTextBox = false;
-            this.textBoxResponceCorrectResponse.Location = new System.Drawing.Point(134, 269);
-            this.textBoxResponceCorrectResponse.Name = "textBoxResponceCorrectResponse";
-            this.textBoxResponceCorrectResponse.Size = new System.Drawing.Size(100, 20);
-            this.textBoxResponceCorrectResponse.TabIndex = 2;
+            this.textBoxResponseCorrectResponse.Border.Class = "TextBoxBorder";
+            this.textBoxResponseCorrectResponse.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.questionBindingSource, "FeedbackCorrect", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.textBoxResponseCorrectResponse.IsHtmlTextBox = false;
+            this.textBoxResponseCorrectResponse.Location = new System.Drawing.Point(134, 269);
+            this.textBoxResponseCorrectResponse.Name = "textBoxResponseCorrectResponse";
+            this.textBoxResponseCorrectResponse.Size = new System.Drawing.Size(100, 20);
+            this.textBoxResponseCorrectResponse.TabIndex = 2;
             // 
             // UsrCtrlTrueFalseType
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.Controls.Add(this.textBoxResponceCorrectResponse);
+            this.Controls.Add(this.textBoxResponseCorrectResponse);
             this.Controls.Add(this.labelX15);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "UsrCtrlTrueFalseType";
@@ -278,7 +278,7 @@ namespace LearningCourse.Controls
 			set 
 			{
 				questionBindingSource.DataSource = value;
-				checkBoxResponceIncorrect.CheckedChanged -= new EventHandler( checkBoxResponse_CheckedChanged  );
+				checkBoxResponseIncorrect.CheckedChanged -= new EventHandler( checkBoxResponse_CheckedChanged  );
 				checkBoxResponseCorrect.CheckedChanged -= new EventHandler( checkBoxResponse_CheckedChanged );
 				
 				// Exactly two choices are taken as an existing true/false pair; any other count,
@@ -288,7 +288,7 @@ namespace LearningCourse.Controls
 					if (value.Choices[0].Correct )
 						checkBoxResponseCorrect.Checked = true;
 					if (value.Choices[1].Correct )
-						checkBoxResponceIncorrect.Checked = true;
+						checkBoxResponseIncorrect.Checked = true;
 				}
 				else
 				{
@@ -298,7 +298,7 @@ namespace LearningCourse.Controls
 					checkBoxResponseCorrect.Checked = true;
 				}
 				
-				checkBoxResponceIncorrect.CheckedChanged += new EventHandler( checkBoxResponse_CheckedChanged  );
+				checkBoxResponseIncorrect.CheckedChanged += new EventHandler( checkBoxResponse_CheckedChanged  );
 				checkBoxResponseCorrect.CheckedChanged += new EventHandler( checkBoxResponse_CheckedChanged );
 			}
 		}
@@ -308,11 +308,11 @@ namespace LearningCourse.Controls
 		/// </summary>
 		private void checkBoxResponse_CheckedChanged(object sender, EventArgs e)
 		{
-            DataLayer.Question q = Question;
+            DataLayer.Question question = Question;
 			if (sender == checkBoxResponseCorrect)
-                q.Choices[0].Correct = checkBoxResponseCorrect.Checked;
-			else if (sender == checkBoxResponceIncorrect)
-                q.Choices[1].Correct = checkBoxResponceIncorrect.Checked; 
+                question.Choices[0].Correct = checkBoxResponseCorrect.Checked;
+			else if (sender == checkBoxResponseIncorrect)
+                question.Choices[1].Correct = checkBoxResponseIncorrect.Checked; 
 			
 			// Raised for either radio, after the choice has been updated.
 			PropertyChanged( "Response" );

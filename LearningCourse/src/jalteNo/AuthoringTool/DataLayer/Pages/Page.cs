@@ -99,7 +99,7 @@ namespace jalteNo.AuthoringTool.DataLayer.Pages
                 if (value != contributeText)
                 {
                     contributeText = value;
-                    NotifyPropertyChanged(Const.icon);
+                    NotifyPropertyChanged(Const.contribute);
                 }
             }
         }
