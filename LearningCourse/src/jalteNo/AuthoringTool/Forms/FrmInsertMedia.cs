@@ -354,7 +354,7 @@ namespace jalteNo.AuthoringTool.Forms
                 btnAddMedia.TabIndex = 4;
                 btnAddMedia.Text = Runtime2.ResourceLookup.aas(25494);
                 btnAddMedia.Tooltip = Runtime2.ResourceLookup.aas(25518);
-                btnAddMedia.Click += new System.EventHandler(btnBrowse_Click);
+                btnAddMedia.Click += new System.EventHandler(btnAddMedia_Click);
                 // 
                 // btnInsert
                 // 
@@ -569,7 +569,7 @@ namespace jalteNo.AuthoringTool.Forms
             }
         }
 
-        private void btnBrowse_Click(object sender, EventArgs e)
+        private void btnAddMedia_Click(object sender, EventArgs e)
         {
             if (Runtime2.ResourceLookup.aar(240)) { }
             else{ 
@@ -590,7 +590,7 @@ namespace jalteNo.AuthoringTool.Forms
                     {
                         MsgManager.Instance.Warning(StringResources.FileAlreadyExists);
                         ofd.Dispose();
-                        btnBrowse_Click(sender, e);
+                        btnAddMedia_Click(sender, e);
                         return;
                     }
 
@@ -672,12 +672,12 @@ namespace jalteNo.AuthoringTool.Forms
                 // Each semicolon-separated entry is used as a search pattern. A file that matches
                 // two patterns is added twice. Directory.GetFiles throws if the media folder does
                 // not exist.
-                string[] exten = MediaFile.Extensions.Split(';');
-                List<string> lst = new List<string>();
-                foreach (string ex in exten)
-                    lst.AddRange(Directory.GetFiles(Globals.MediaFolderPath, ex));
+                string[] patterns = MediaFile.Extensions.Split(';');
+                List<string> files = new List<string>();
+                foreach (string pattern in patterns)
+                    files.AddRange(Directory.GetFiles(Globals.MediaFolderPath, pattern));
 
-                foreach (string file in lst)
+                foreach (string file in files)
                     tvFiles.Nodes.Add(CreateNode(file));
             }
         }
@@ -687,11 +687,11 @@ namespace jalteNo.AuthoringTool.Forms
             // The new node takes its media type from the MediaFile currently bound to the dialog,
             // not from the file's extension.
             MediaFile mediaFile = new MediaFile(MediaFile.Type, file);
-            Node nd = new Node();
-            nd.Tag = mediaFile;
-            nd.Text = mediaFile.FileName;
-            nd.Image = mediaFile.SmallImage;
-            return nd;
+            Node node = new Node();
+            node.Tag = mediaFile;
+            node.Text = mediaFile.FileName;
+            node.Image = mediaFile.SmallImage;
+            return node;
         }
     }
 }

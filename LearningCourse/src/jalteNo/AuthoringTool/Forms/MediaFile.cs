@@ -61,51 +61,49 @@ namespace jalteNo.AuthoringTool.Forms
         /// </summary>
         public string GetHtmlCode()
         {
-            string text1;
+            string htmlCode;
             if (string.IsNullOrEmpty(this.fileName))
             {
                 // Empty as well as null file names are rejected here.
                 throw new ArgumentNullException("FileName");
             }
-            text1 = string.Empty;
-            string text2 = Path.GetExtension(this.fileName);
-            string text3 = text2.ToLower();
-            switch (text3)
+            htmlCode = string.Empty;
+            switch (Path.GetExtension(this.fileName).ToLower())
             {
                 case ".asx":
-                    text1 = StaticResources.AsxHtmlCode;
+                    htmlCode = StaticResources.AsxHtmlCode;
                     break;
 
                 case ".flv":
-                    text1 = StaticResources.FlashPlayerHtmlCode;
+                    htmlCode = StaticResources.FlashPlayerHtmlCode;
                     break;
 
                 case ".swf":
-                    text1 = StaticResources.FlashHtmlCode;
+                    htmlCode = StaticResources.FlashHtmlCode;
                     break;
 
                 case ".mp4":
                 case ".mov":
                 case ".m4a":
-                    text1 = StaticResources.MovieHtmlCode;
+                    htmlCode = StaticResources.MovieHtmlCode;
                     break;
 
                 case ".wav":
-                    text1 = StaticResources.AudioHtmlCode;
+                    htmlCode = StaticResources.AudioHtmlCode;
                     break;
 
                 case ".mp3":
-                    text1 = StaticResources.MP3HtmlCode;
+                    htmlCode = StaticResources.MP3HtmlCode;
                     break;
 
                 case ".jpg":
                 case ".gif":
                 case ".png":
                 case ".bmp":
-                    text1 = StaticResources.ImageHtmlCode;
+                    htmlCode = StaticResources.ImageHtmlCode;
                     break;
             }
-            return text1;
+            return htmlCode;
         }
 
         public string FileName
@@ -214,11 +212,9 @@ namespace jalteNo.AuthoringTool.Forms
             }
             set
             {
-                int? nullable = value;
-                int? nullable2 = this.width;
                 // Compares both value and presence so a change between null and 0 still raises the
                 // event.
-                if ((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue))
+                if (value != this.width)
                 {
                     this.width = value;
                     this.OnPropertyChanged("Width");
@@ -234,9 +230,7 @@ namespace jalteNo.AuthoringTool.Forms
             }
             set
             {
-                int? nullable = value;
-                int? nullable2 = this.height;
-                if ((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) || (nullable.HasValue != nullable2.HasValue))
+                if (value != this.height)
                 {
                     this.height = value;
                     this.OnPropertyChanged("Height");
@@ -254,16 +248,15 @@ namespace jalteNo.AuthoringTool.Forms
             {
                 if (this.height.HasValue)
                 {
-                    return (this.height.Value + 0x18);
+                    return (this.height.Value + 24);
                 }
-                return 0x18;
+                return 24;
             }
             set
             {
-                int num1 = value;
-                if (num1 != this.playerHeight)
+                if (value != this.playerHeight)
                 {
-                    this.playerHeight = num1;
+                    this.playerHeight = value;
                     this.OnPropertyChanged("PlayerHeight");
                 }
             }
