@@ -6,14 +6,14 @@ namespace Models
     /// </summary>
     public class TextValueSet
     {
-        public string FirstValue { get; private set; }
-        public string SecondValue { get; private set; }
-        public string ThirdValue { get; private set; }
+        public string Title { get; private set; }
+        public string Description { get; private set; }
+        public string SchemaVersion { get; private set; }
         public string FourthValue { get; private set; }
 
-        public void SetFirstValue(string value) { FirstValue = value; }
-        public void SetSecondValue(string value) { SecondValue = value; }
-        public void SetThirdValue(string value) { ThirdValue = value; }
+        public void SetTitle(string value) { Title = value; }
+        public void SetDescription(string value) { Description = value; }
+        public void SetSchemaVersion(string value) { SchemaVersion = value; }
         public void SetFourthValue(string value) { FourthValue = value; }
     }
 }

@@ -25,15 +25,15 @@ namespace Scorm12Export
 
         /// <summary>
         /// Writes the package to a new temporary file and returns its path. The organization takes
-        /// its title from the first value and its description from the second; the third is the
-        /// schema version, "1.2" for SCORM 1.2 and the edition's for SCORM 2004. The one SCO starts
-        /// at the page Publish opens and lists every file of the SCO folder.
+        /// its title and description from the options; the schema version is "1.2" for SCORM 1.2
+        /// and the edition's for SCORM 2004. The one SCO starts at the page Publish opens and lists
+        /// every file of the SCO folder.
         /// </summary>
         public static void ExportToZip(TextValueSet options, out string zipPath)
         {
-            bool scorm12 = options.ThirdValue == "1.2";
+            bool scorm12 = options.SchemaVersion == "1.2";
             XNamespace cp = scorm12 ? cp12 : cp2004, adlcp = scorm12 ? adlcp12 : adlcp2004, md = scorm12 ? md12 : lom2004;
-            string text = scorm12 ? "langstring" : "string";
+            string textElementName = scorm12 ? "langstring" : "string";
             DirectoryInfo sco = new DirectoryInfo(Globals.ScoFolderPath);
             var files = sco.GetFiles("*", SearchOption.AllDirectories)
                 .Select(f => new { f.FullName, Href = f.FullName.Substring(sco.FullName.Length).Replace('\\', '/').TrimStart('/') })
@@ -41,15 +41,15 @@ namespace Scorm12Export
             XDocument manifest = new XDocument(new XElement(cp + "manifest",
                 new XAttribute("identifier", "MANIFEST"), new XAttribute("version", "1.0"),
                 new XAttribute(XNamespace.Xmlns + "adlcp", adlcp),
-                new XElement(cp + "metadata", new XElement(cp + "schema", "ADL SCORM"), new XElement(cp + "schemaversion", options.ThirdValue)),
+                new XElement(cp + "metadata", new XElement(cp + "schema", "ADL SCORM"), new XElement(cp + "schemaversion", options.SchemaVersion)),
                 new XElement(cp + "organizations", new XAttribute("default", "ORG"),
                     new XElement(cp + "organization", new XAttribute("identifier", "ORG"),
-                        new XElement(cp + "title", options.FirstValue),
+                        new XElement(cp + "title", options.Title),
                         new XElement(cp + "item", new XAttribute("identifier", "ITEM"), new XAttribute("identifierref", "SCO"),
-                            new XElement(cp + "title", options.FirstValue)),
+                            new XElement(cp + "title", options.Title)),
                         new XElement(cp + "metadata", new XElement(md + "lom", new XElement(md + "general",
-                            new XElement(md + "title", new XElement(md + text, options.FirstValue)),
-                            new XElement(md + "description", new XElement(md + text, options.SecondValue))))))),
+                            new XElement(md + "title", new XElement(md + textElementName, options.Title)),
+                            new XElement(md + "description", new XElement(md + textElementName, options.Description))))))),
                 new XElement(cp + "resources",
                     new XElement(cp + "resource", new XAttribute("identifier", "SCO"), new XAttribute("type", "webcontent"),
                         new XAttribute(adlcp + (scorm12 ? "scormtype" : "scormType"), "sco"), new XAttribute("href", ResourceLookup.GetString(1228)),

@@ -355,9 +355,9 @@ namespace jalteNo.AuthoringTool.Forms
                     // the third the package's schema version. The fourth is set to an empty string.
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("CAM 1.3");
-                    options.SetSecondValue(courseLanguage.Description);
-                    options.SetFirstValue(courseLanguage.Title);
+                    options.SetSchemaVersion("CAM 1.3");
+                    options.SetDescription(courseLanguage.Description);
+                    options.SetTitle(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004FirstEditionPackageFilePath);
                 }
                 catch (Exception exc)
@@ -374,9 +374,9 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("CAM 1.3");
-                    options.SetSecondValue(courseLanguage.Description);
-                    options.SetFirstValue(courseLanguage.Title);
+                    options.SetSchemaVersion("CAM 1.3");
+                    options.SetDescription(courseLanguage.Description);
+                    options.SetTitle(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004SecondEditionPackageFilePath);
                 }
                 catch (Exception exc)
@@ -393,9 +393,9 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("2004 3rd Edition");
-                    options.SetSecondValue(courseLanguage.Description);
-                    options.SetFirstValue(courseLanguage.Title);
+                    options.SetSchemaVersion("2004 3rd Edition");
+                    options.SetDescription(courseLanguage.Description);
+                    options.SetTitle(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004ThirdEditionPackageFilePath);
                 }
                 catch (Exception exc)
@@ -412,9 +412,9 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("2004 4th Edition");
-                    options.SetSecondValue(courseLanguage.Description);
-                    options.SetFirstValue(courseLanguage.Title);
+                    options.SetSchemaVersion("2004 4th Edition");
+                    options.SetDescription(courseLanguage.Description);
+                    options.SetTitle(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM2004FourthEditionPackageFilePath);
                 }
                 catch (Exception exc)
@@ -431,9 +431,9 @@ namespace jalteNo.AuthoringTool.Forms
                 {
                     TextValueSet options = new TextValueSet();
                     options.SetFourthValue("");
-                    options.SetThirdValue("1.2");
-                    options.SetSecondValue(courseLanguage.Description);
-                    options.SetFirstValue(courseLanguage.Title);
+                    options.SetSchemaVersion("1.2");
+                    options.SetDescription(courseLanguage.Description);
+                    options.SetTitle(courseLanguage.Title);
                     ScormPackager.ExportToZip(options, out SCORM12PackageFilePath);
                 }
                 catch (Exception exc)
