@@ -224,7 +224,7 @@ namespace LearningCourse.Tests
                 page.Test = null;
 
                 Node copy = node.DeepCopy();
-                NativeWindowHelper.ClearNodeTags(copy);
+                NativeWindowHelper.ClonePageTagsWithoutFileName(copy);
                 PageTreeOperations.SaveAllPages(copy);
                 Page pasted = (Page)copy.Tag;
                 Assert.Equal("Intro_1.html", pasted.HtmlFileName);
@@ -234,7 +234,7 @@ namespace LearningCourse.Tests
                 Node cut = node.DeepCopy();
                 PageTreeOperations.DeleteAllPages(cut);
                 Assert.False(File.Exists(page.HtmlFilePath) || File.Exists(page.XmlFilePath));
-                NativeWindowHelper.ClearNodeTags(cut);
+                NativeWindowHelper.ClonePageTagsWithoutFileName(cut);
                 PageTreeOperations.SaveAllPages(cut);
                 Assert.Equal("Intro.html", ((Page)cut.Tag).HtmlFileName);
                 Assert.Equal("<p>x</p>", File.ReadAllText(page.HtmlFilePath));

@@ -88,40 +88,38 @@ namespace EditorIntegration
                         type = EMediaType.FlashMovie;
                         break;
                 }
-                MediaFile file1 = new MediaFile { Type = type, Filter = string.Empty };
+                MediaFile mediaFile = new MediaFile { Type = type, Filter = string.Empty };
                 // An unknown kind string leaves the type Undefined and nothing is shown or
                 // inserted.
-                if (file1.Type != EMediaType.Undefined)
+                if (mediaFile.Type != EMediaType.Undefined)
                 {
-                    FrmInsertMedia media1 = new FrmInsertMedia(file1);
-                    Uri uri1 = new Uri(Globals.ContentFolderPath + @"\Dateien\");
+                    FrmInsertMedia insertMediaForm = new FrmInsertMedia(mediaFile);
+                    Uri mediaFolderUri = new Uri(Globals.ContentFolderPath + @"\Dateien\");
                     // Sets the editor's link base to the content files folder before the dialog
                     // opens.
-                    control.Execute("EditMode(true);Data(\"Insert_A_HREF\",\"" + uri1.AbsoluteUri + "__PINEDIT__\");Fkt(\"D_Insert_A_HREF\")");
-                    if (media1.ShowDialog() == DialogResult.OK)
+                    control.Execute("EditMode(true);Data(\"Insert_A_HREF\",\"" + mediaFolderUri.AbsoluteUri + "__PINEDIT__\");Fkt(\"D_Insert_A_HREF\")");
+                    if (insertMediaForm.ShowDialog() == DialogResult.OK)
                     {
                         // Flash movies use the file name as given; every other kind is resolved
                         // under the "Dateien" folder.
-                        string text2 = (media1.MediaFile.Type != EMediaType.FlashMovie) ? ("Dateien/" + media1.MediaFile.FileName) : media1.MediaFile.FileName;
-                        switch (media1.MediaFile.Type)
+                        string mediaPath = (insertMediaForm.MediaFile.Type != EMediaType.FlashMovie) ? ("Dateien/" + insertMediaForm.MediaFile.FileName) : insertMediaForm.MediaFile.FileName;
+                        switch (insertMediaForm.MediaFile.Type)
                         {
                             case EMediaType.Image:
-                                Uri uri2 = new Uri(uri1, text2);
-                                object obj2 = control.EditAddImage(uri2.AbsoluteUri);
-                                mshtml.HTMLImgClass class1 = obj2 as mshtml.HTMLImgClass;
+                                Uri imageUri = new Uri(mediaFolderUri, mediaPath);
+                                mshtml.HTMLImgClass image = control.EditAddImage(imageUri.AbsoluteUri) as mshtml.HTMLImgClass;
                                 // Width and Height must both be set for images; a null here
                                 // throws.
-                                class1.width = media1.MediaFile.Width.Value;
-                                class1.height = media1.MediaFile.Height.Value;
+                                image.width = insertMediaForm.MediaFile.Width.Value;
+                                image.height = insertMediaForm.MediaFile.Height.Value;
                                 break;
 
                             default:
-                                string text3 = media1.MediaFile.GetHtmlCode();
+                                string htmlCode = insertMediaForm.MediaFile.GetHtmlCode();
                                 // Placeholder order for the templates: 0 path, 1 width, 2 height,
                                 // 3 server URI, 4 player height.
-                                object[] objArray1 = new object[] { text2, media1.MediaFile.Width, media1.MediaFile.Height, media1.MediaFile.ServerURI, media1.MediaFile.PlayerHeight };
-                                text3 = string.Format(text3, objArray1);
-                                control.EditInsertHtml(text3);
+                                htmlCode = string.Format(htmlCode, mediaPath, insertMediaForm.MediaFile.Width, insertMediaForm.MediaFile.Height, insertMediaForm.MediaFile.ServerURI, insertMediaForm.MediaFile.PlayerHeight);
+                                control.EditInsertHtml(htmlCode);
                                 break;
                         }
                         control.EditInsertText(string.Empty);

@@ -393,7 +393,7 @@ namespace LearningCourse
                 CutCommand.Enabled = false;
                 CopyCommand.Enabled = false;
 
-                PasteCommand.Enabled = (ClipboardNodes.GetSourceNode().Tag is Page);
+                PasteCommand.Enabled = (ClipboardNodes.GetPageNode().Tag is Page);
 
                 cmdBack.Enabled = false;
                 cmdForward.Enabled = false;
@@ -412,7 +412,7 @@ namespace LearningCourse
                 CutCommand.Enabled = true;
                 CopyCommand.Enabled = true;
 
-                PasteCommand.Enabled = (ClipboardNodes.GetSourceNode().Tag is Page);
+                PasteCommand.Enabled = (ClipboardNodes.GetPageNode().Tag is Page);
 
                 cmdRename.Text = StringResources.TreeContextMenu_RenamePage;
 
@@ -510,7 +510,7 @@ namespace LearningCourse
             {
                 CutCommand.Enabled = false;
                 CopyCommand.Enabled = false;
-                PasteCommand.Enabled = (ClipboardNodes.GetSourceNode().Tag is Page);
+                PasteCommand.Enabled = (ClipboardNodes.GetPageNode().Tag is Page);
                 cmdBack.Enabled = false;
                 cmdForward.Enabled = false;
             }
@@ -518,7 +518,7 @@ namespace LearningCourse
             {
                 CutCommand.Enabled = true;
                 CopyCommand.Enabled = true;
-                PasteCommand.Enabled = (ClipboardNodes.GetSourceNode().Tag is Page);
+                PasteCommand.Enabled = (ClipboardNodes.GetPageNode().Tag is Page);
             }
             UpdateRedoUndoCmds();
         }

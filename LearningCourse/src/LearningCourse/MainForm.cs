@@ -314,15 +314,15 @@ namespace LearningCourse
                 {
                     // The clipboard keeps a detached deep copy taken before the removal. The page
                     // files are then deleted for that copy's nodes.
-                    ClipboardNodes.SetSourceNode(tvCourse.SelectedNode.DeepCopy());
+                    ClipboardNodes.SetPageNode(tvCourse.SelectedNode.DeepCopy());
                     undoRedoHistory.Do(new NodeRemovalMemento(tvCourse.SelectedNode));
                     tvCourse.SelectedNode.Remove();
-                    PageTreeOperations.DeleteAllPages(ClipboardNodes.GetSourceNode());
+                    PageTreeOperations.DeleteAllPages(ClipboardNodes.GetPageNode());
                 }
                 else
                 {
                     AdvTree treeTest = c as AdvTree;
-                    ClipboardNodes.SetTargetNode(treeTest.SelectedNode.DeepCopy());
+                    ClipboardNodes.SetTestNode(treeTest.SelectedNode.DeepCopy());
                     treeTest.SelectedNode.Remove();
                 }
             }
@@ -352,14 +352,14 @@ namespace LearningCourse
                         // Loads the HTML content first so the deep copy carries the page content
                         // with it.
                         PageTreeOperations.LoadHtmlContent(tvCourse.SelectedNode);
-                        ClipboardNodes.SetSourceNode(tvCourse.SelectedNode.DeepCopy());
+                        ClipboardNodes.SetPageNode(tvCourse.SelectedNode.DeepCopy());
 
                         PasteCommand.Enabled = true;
                     }
                     else
                     {
                         AdvTree treeTest = c as AdvTree;
-                        ClipboardNodes.SetTargetNode(treeTest.SelectedNode.DeepCopy());
+                        ClipboardNodes.SetTestNode(treeTest.SelectedNode.DeepCopy());
                         // Reruns the quiz tree selection handler so its command states reflect the
                         // copy.
                         usrCtrlTestQuiz.treeTest_AfterNodeSelect(treeTest, new AdvTreeNodeEventArgs(eTreeAction.Code, treeTest.SelectedNode));
@@ -397,8 +397,8 @@ namespace LearningCourse
                     {
                         // Each paste copies the clipboard node again, so the same clipboard
                         // content can be pasted several times.
-                        Node pasteNode = ClipboardNodes.GetSourceNode().DeepCopy();
-                        NativeWindowHelper.ClearNodeTags(pasteNode);
+                        Node pasteNode = ClipboardNodes.GetPageNode().DeepCopy();
+                        NativeWindowHelper.ClonePageTagsWithoutFileName(pasteNode);
 
                         if (tvCourse.SelectedNode == nodeCourse)
                         {
@@ -420,7 +420,7 @@ namespace LearningCourse
                     else
                     {
                         AdvTree treeTest = c as AdvTree;
-                        Node pasteNode = ClipboardNodes.GetTargetNode().DeepCopy();
+                        Node pasteNode = ClipboardNodes.GetTestNode().DeepCopy();
 
                         // Questions go only into a pool or after another question. Pools go only
                         // into a test or after another pool. Any other target leaves the tree

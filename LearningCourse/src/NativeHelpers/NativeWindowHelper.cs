@@ -33,19 +33,19 @@ namespace NativeHelpers
         /// Walks the whole subtree, giving each Page-tagged node its own clone with no HTML file
         /// name, so the originals keep theirs.
         /// </summary>
-        internal static void ClearNodeTags(DevComponents.AdvTree.Node node)
+        internal static void ClonePageTagsWithoutFileName(DevComponents.AdvTree.Node node)
         {
             // Replace a page tag with a clone that has no HTML file name.
             if (node.Tag is Page)
             {
-                Page p = node.Tag as Page;
-                node.Tag = p.Clone();
+                Page page = node.Tag as Page;
+                node.Tag = page.Clone();
                 (node.Tag as Page).HtmlFileName = null;
             }
 
             // Repeat for all child nodes.
             foreach (DevComponents.AdvTree.Node child in node.Nodes)
-                ClearNodeTags(child);
+                ClonePageTagsWithoutFileName(child);
         }
 
         /// <summary>
@@ -82,10 +82,10 @@ namespace NativeHelpers
         internal static Control GetActiveControl()
         {
             Control ctrl = null;
-            var activeControlHandle = GetActiveWindow();
-            if (activeControlHandle != IntPtr.Zero)
+            var activeWindowHandle = GetActiveWindow();
+            if (activeWindowHandle != IntPtr.Zero)
             {
-                ctrl = Control.FromHandle(activeControlHandle);
+                ctrl = Control.FromHandle(activeWindowHandle);
             }
 
             return ctrl;
@@ -108,14 +108,14 @@ namespace NativeHelpers
         }
 
         // Validates an object, and returns IsValid flag, or shows an error message and returns.
-        internal static bool ValidateObject(ObservableObject p)
+        internal static bool ValidateObject(ObservableObject obj)
         {
             // A null object counts as valid.
-            if (p == null) return true;
-            ValidationResult vr = p.Validate();
-            if (!vr.IsValid)
+            if (obj == null) return true;
+            ValidationResult result = obj.Validate();
+            if (!result.IsValid)
             {
-                Common.MessageManager.MsgManager.Instance.Warning(vr.ErrorContent.ToString());
+                Common.MessageManager.MsgManager.Instance.Warning(result.ErrorContent.ToString());
                 return false;
             }
 

@@ -2,33 +2,33 @@ namespace NodeClipboard {
 using DevComponents.AdvTree;
     static class ClipboardNodes
     {
-        static Node _sourceNode;
-        static Node _targetNode;
+        static Node _pageNode;
+        static Node _testNode;
 
-        public static Node GetSourceNode()
+        public static Node GetPageNode()
         {
-            return _sourceNode;
+            return _pageNode;
         }
 
-        public static void SetSourceNode(Node node)
+        public static void SetPageNode(Node node)
         {
-            _sourceNode = node;
+            _pageNode = node;
         }
 
-        public static Node GetTargetNode()
+        public static Node GetTestNode()
         {
-            return _targetNode;
+            return _testNode;
         }
 
-        public static void SetTargetNode(Node node)
+        public static void SetTestNode(Node node)
         {
-            _targetNode = node;
+            _testNode = node;
         }
 
         static ClipboardNodes()
         {
-            _sourceNode = new Node();
-            _targetNode = new Node();
+            _pageNode = new Node();
+            _testNode = new Node();
         }
 
     }

@@ -9,18 +9,17 @@ using Common.UndoRedo;
     {
         Node _parentNode;
         int _index;
-        public InsertedNodeMemento(Node n)
+        public InsertedNodeMemento(Node node)
         {
-            _parentNode = n.Parent;
-            _index = n.Index;
+            _parentNode = node.Parent;
+            _index = node.Index;
         }
 
         public override IMemento<Node> Restore(Node nodeParam)
         {
-            Node n = _parentNode;
-            IMemento<Node> memento = new NodeRemovalMemento(n.Nodes[_index]);
-            PageTreeOperations.DeleteAllPages(n.Nodes[_index]);
-            n.Nodes.RemoveAt(_index);
+            IMemento<Node> memento = new NodeRemovalMemento(_parentNode.Nodes[_index]);
+            PageTreeOperations.DeleteAllPages(_parentNode.Nodes[_index]);
+            _parentNode.Nodes.RemoveAt(_index);
             return memento;
         }
 

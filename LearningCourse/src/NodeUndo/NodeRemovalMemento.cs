@@ -13,11 +13,11 @@ using Common.UndoRedo;
         Node _node;
         Node _parentNode;
         int _index;
-        public NodeRemovalMemento(Node n)
+        public NodeRemovalMemento(Node node)
         {
-            _node = n;
-            _parentNode = n.Parent;
-            _index = n.Index;
+            _node = node;
+            _parentNode = node.Parent;
+            _index = node.Index;
         }
 
         /// <summary>

@@ -17,12 +17,12 @@ namespace PageTree
         {
             if (node.Tag is Page)
             {
-                Page page1 = node.Tag as Page;
-                page1.FileContent = ReadFileContent(page1.HtmlFilePath);
+                Page page = node.Tag as Page;
+                page.FileContent = ReadFileContent(page.HtmlFilePath);
             }
-            foreach (Node node1 in node.Nodes)
+            foreach (Node child in node.Nodes)
             {
-                LoadHtmlContent(node1);
+                LoadHtmlContent(child);
             }
         }
 
@@ -30,9 +30,9 @@ namespace PageTree
         {
             if (File.Exists(path))
             {
-                using (StreamReader reader1 = File.OpenText(path))
+                using (StreamReader reader = File.OpenText(path))
                 {
-                    return reader1.ReadToEnd();
+                    return reader.ReadToEnd();
                 }
             }
             else
@@ -45,12 +45,12 @@ namespace PageTree
         {
             if (node.Tag is Page)
             {
-                Page page1 = node.Tag as Page;
-                page1.Save();
+                Page page = node.Tag as Page;
+                page.Save();
             }
-            foreach (Node node1 in node.Nodes)
+            foreach (Node child in node.Nodes)
             {
-                SaveAllPages(node1);
+                SaveAllPages(child);
             }
         }
 
@@ -62,20 +62,20 @@ namespace PageTree
         {
             if (node.Tag is Page)
             {
-                Page page1 = node.Tag as Page;
+                Page page = node.Tag as Page;
                 try
                 {
-                    page1.FileContent = ReadFileContent(page1.HtmlFilePath);
-                    page1.DeleteFile();
+                    page.FileContent = ReadFileContent(page.HtmlFilePath);
+                    page.DeleteFile();
                 }
-                catch (Exception exception1)
+                catch (Exception exception)
                 {
-                    MsgManager.Instance.Error(exception1.Message, exception1.ToString());
+                    MsgManager.Instance.Error(exception.Message, exception.ToString());
                 }
             }
-            foreach (Node node1 in node.Nodes)
+            foreach (Node child in node.Nodes)
             {
-                DeleteAllPages(node1);
+                DeleteAllPages(child);
             }
         }
     }

@@ -17,10 +17,10 @@ namespace Utilities
             // and without it, each followed by a forward slash. A path outside the folder comes
             // back unchanged.
             path = path.Replace(Globals.ContentFolderPath + Path.DirectorySeparatorChar, string.Empty);
-            Uri uri2 = new Uri(Globals.ContentFolderPath, false);
-            path = path.Replace(uri2.AbsoluteUri + Path.AltDirectorySeparatorChar, string.Empty);
-            Uri uri1 = new Uri(Globals.ContentFolderPath, true);
-            path = path.Replace(uri1.AbsoluteUri + Path.AltDirectorySeparatorChar, string.Empty);
+            Uri escapedFolderUri = new Uri(Globals.ContentFolderPath, false);
+            path = path.Replace(escapedFolderUri.AbsoluteUri + Path.AltDirectorySeparatorChar, string.Empty);
+            Uri unescapedFolderUri = new Uri(Globals.ContentFolderPath, true);
+            path = path.Replace(unescapedFolderUri.AbsoluteUri + Path.AltDirectorySeparatorChar, string.Empty);
             return path;
         }
 
@@ -30,15 +30,15 @@ namespace Utilities
         /// </summary>
         internal static Node CreatePageNode(Page page)
         {
-            Node node1 = new Node();
-            node1.Editable = false;
-            node1.Tag = page;
-            node1.Image = page.ContributeImage;
-            Cell cell1 = new Cell();
-            cell1.Images.Image = page.NavigationImage;
-            cell1.Text = page.Title;
-            node1.Cells.Add(cell1);
-            return node1;
+            Node node = new Node();
+            node.Editable = false;
+            node.Tag = page;
+            node.Image = page.ContributeImage;
+            Cell cell = new Cell();
+            cell.Images.Image = page.NavigationImage;
+            cell.Text = page.Title;
+            node.Cells.Add(cell);
+            return node;
         }
 
         /// <summary>
@@ -50,37 +50,37 @@ namespace Utilities
         {
             if (xmlNodes != null)
             {
-                IEnumerator enumerator1 = xmlNodes.GetEnumerator();
+                IEnumerator enumerator = xmlNodes.GetEnumerator();
                 try
                 {
-                    while (enumerator1.MoveNext())
+                    while (enumerator.MoveNext())
                     {
-                        XmlNode node2 = (XmlNode) enumerator1.Current;
-                        Page page1 = new Page();
-                        page1.Title = (node2.Attributes["title"] != null) ? node2.Attributes["title"].InnerText : string.Empty;
-                        page1.HtmlFileName = (node2.Attributes["htmlfile"] != null) ? node2.Attributes["htmlfile"].InnerText : string.Empty;
-                        page1.Type = (node2.Attributes["type"] != null) ? node2.Attributes["type"].InnerText : string.Empty;
-                        page1.Id = (node2.Attributes["id"] != null) ? node2.Attributes["id"].InnerText : string.Empty;
-                        page1.ContributeText = (node2.Attributes["contributetext"] != null) ? node2.Attributes["contributetext"].InnerText : string.Empty;
+                        XmlNode pageXml = (XmlNode) enumerator.Current;
+                        Page page = new Page();
+                        page.Title = (pageXml.Attributes["title"] != null) ? pageXml.Attributes["title"].InnerText : string.Empty;
+                        page.HtmlFileName = (pageXml.Attributes["htmlfile"] != null) ? pageXml.Attributes["htmlfile"].InnerText : string.Empty;
+                        page.Type = (pageXml.Attributes["type"] != null) ? pageXml.Attributes["type"].InnerText : string.Empty;
+                        page.Id = (pageXml.Attributes["id"] != null) ? pageXml.Attributes["id"].InnerText : string.Empty;
+                        page.ContributeText = (pageXml.Attributes["contributetext"] != null) ? pageXml.Attributes["contributetext"].InnerText : string.Empty;
                         // Convert.ToInt32 throws on non-numeric text, which aborts the whole load
                         // for a malformed score or percent.
-                        page1.ContributeScore = (node2.Attributes["contributescore"] != null) ? Convert.ToInt32(node2.Attributes["contributescore"].InnerText) : 0;
-                        page1.ContributePercent = (node2.Attributes["contributepercent"] != null) ? Convert.ToInt32(node2.Attributes["contributepercent"].InnerText) : 0;
-                        page1.NavigationText = (node2.Attributes["navigationtext"] != null) ? node2.Attributes["navigationtext"].InnerText : string.Empty;
-                        page1.Template = (node2.Attributes["template"] != null) ? node2.Attributes["template"].InnerText : string.Empty;
-                        Node node1 = CreatePageNode(page1);
-                        parent.Nodes.Add(node1);
+                        page.ContributeScore = (pageXml.Attributes["contributescore"] != null) ? Convert.ToInt32(pageXml.Attributes["contributescore"].InnerText) : 0;
+                        page.ContributePercent = (pageXml.Attributes["contributepercent"] != null) ? Convert.ToInt32(pageXml.Attributes["contributepercent"].InnerText) : 0;
+                        page.NavigationText = (pageXml.Attributes["navigationtext"] != null) ? pageXml.Attributes["navigationtext"].InnerText : string.Empty;
+                        page.Template = (pageXml.Attributes["template"] != null) ? pageXml.Attributes["template"].InnerText : string.Empty;
+                        Node pageNode = CreatePageNode(page);
+                        parent.Nodes.Add(pageNode);
                         // A null list from SelectNodes is tolerated by the null check at the top
                         // of this method.
-                        LoadPageNodes(node2.SelectNodes("Pages/Page"), node1);
+                        LoadPageNodes(pageXml.SelectNodes("Pages/Page"), pageNode);
                     }
                 }
                 finally
                 {
-                    IDisposable disposable1 = enumerator1 as IDisposable;
-                    if (disposable1 != null)
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
                     {
-                        disposable1.Dispose();
+                        disposable.Dispose();
                     }
                 }
             }
@@ -92,13 +92,13 @@ namespace Utilities
         /// </summary>
         internal static void SavePageTree(Node root)
         {
-            XmlDocument document1 = new XmlDocument();
-            XmlDeclaration declaration1 = document1.CreateXmlDeclaration("1.0", "utf-8", null);
-            document1.AppendChild(declaration1);
-            XmlElement element1 = document1.CreateElement("xml");
-            document1.AppendChild(element1);
-            SavePageNodes(root, element1, document1);
-            document1.Save(Globals.PagesXmlPath);
+            XmlDocument document = new XmlDocument();
+            XmlDeclaration declaration = document.CreateXmlDeclaration("1.0", "utf-8", null);
+            document.AppendChild(declaration);
+            XmlElement rootElement = document.CreateElement("xml");
+            document.AppendChild(rootElement);
+            SavePageNodes(root, rootElement, document);
+            document.Save(Globals.PagesXmlPath);
         }
 
         /// <summary>
@@ -107,39 +107,39 @@ namespace Utilities
         /// </summary>
         private static void SavePageNodes(Node parent, XmlElement parentElement, XmlDocument document)
         {
-            IEnumerator enumerator1 = parent.Nodes.GetEnumerator();
+            IEnumerator enumerator = parent.Nodes.GetEnumerator();
             try
             {
-                while (enumerator1.MoveNext())
+                while (enumerator.MoveNext())
                 {
-                    Node node1 = (Node) enumerator1.Current;
-                    XmlElement element2 = null;
-                    if (node1.Tag is Page)
+                    Node node = (Node) enumerator.Current;
+                    XmlElement pageElement = null;
+                    if (node.Tag is Page)
                     {
-                        Page page1 = node1.Tag as Page;
-                        element2 = document.CreateElement("Page");
-                        element2.SetAttribute("title", page1.Title);
-                        element2.SetAttribute("htmlfile", page1.HtmlFileName);
-                        element2.SetAttribute("type", page1.Type);
-                        element2.SetAttribute("id", page1.Id);
-                        element2.SetAttribute("contributetext", page1.ContributeText);
-                        element2.SetAttribute("contributescore", page1.ContributeScore.ToString());
-                        element2.SetAttribute("contributepercent", page1.ContributePercent.ToString());
-                        element2.SetAttribute("navigationtext", page1.NavigationText);
-                        element2.SetAttribute("template", page1.Template);
-                        parentElement.AppendChild(element2);
-                        if (node1.Nodes.Count > 0)
-                            element2 = (XmlElement) element2.AppendChild(document.CreateElement("Pages"));
+                        Page page = node.Tag as Page;
+                        pageElement = document.CreateElement("Page");
+                        pageElement.SetAttribute("title", page.Title);
+                        pageElement.SetAttribute("htmlfile", page.HtmlFileName);
+                        pageElement.SetAttribute("type", page.Type);
+                        pageElement.SetAttribute("id", page.Id);
+                        pageElement.SetAttribute("contributetext", page.ContributeText);
+                        pageElement.SetAttribute("contributescore", page.ContributeScore.ToString());
+                        pageElement.SetAttribute("contributepercent", page.ContributePercent.ToString());
+                        pageElement.SetAttribute("navigationtext", page.NavigationText);
+                        pageElement.SetAttribute("template", page.Template);
+                        parentElement.AppendChild(pageElement);
+                        if (node.Nodes.Count > 0)
+                            pageElement = (XmlElement) pageElement.AppendChild(document.CreateElement("Pages"));
                     }
-                    SavePageNodes(node1, element2 ?? parentElement, document);
+                    SavePageNodes(node, pageElement ?? parentElement, document);
                 }
             }
             finally
             {
-                IDisposable disposable1 = enumerator1 as IDisposable;
-                if (disposable1 != null)
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
                 {
-                    disposable1.Dispose();
+                    disposable.Dispose();
                 }
             }
         }

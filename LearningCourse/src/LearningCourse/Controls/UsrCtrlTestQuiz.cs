@@ -201,7 +201,7 @@ namespace LearningCourse.Controls
         {
             if (e.Node != null)
             {
-                clipboardNode = ClipboardNodes.GetTargetNode();
+                clipboardNode = ClipboardNodes.GetTestNode();
                 TakeSelectedRemoval();
             }
             ShowEditor(e.Node == null ? null : e.Node.Tag as Question);
@@ -261,7 +261,7 @@ namespace LearningCourse.Controls
             mainForm.QuestionButton.Enabled = tag is QuestionPool || tag is Question;
             if (!treeTest.Focused) return;
 
-            object clipboardTag = ClipboardNodes.GetTargetNode().Tag;
+            object clipboardTag = ClipboardNodes.GetTestNode().Tag;
             mainForm.CutCommand.Enabled = tag is QuestionPool || tag is Question;
             mainForm.CopyCommand.Enabled = mainForm.CutCommand.Enabled;
             mainForm.PasteCommand.Enabled = clipboardTag is Question ? mainForm.QuestionButton.Enabled
@@ -332,7 +332,7 @@ namespace LearningCourse.Controls
 
         private void treeTest_AfterNodeRemove(object sender, TreeNodeCollectionEventArgs e)
         {
-            if (e.Node == selectedRemovalNode && ClipboardNodes.GetTargetNode() != clipboardNode)
+            if (e.Node == selectedRemovalNode && ClipboardNodes.GetTestNode() != clipboardNode)
             {
                 history.Do(selectedRemoval);
                 selectedRemovalNode = null;
@@ -347,7 +347,7 @@ namespace LearningCourse.Controls
         /// </summary>
         private void TreeChanged()
         {
-            clipboardNode = ClipboardNodes.GetTargetNode();
+            clipboardNode = ClipboardNodes.GetTestNode();
             TakeSelectedRemoval();
 
             Test test = nodeTest.Tag as Test;
